@@ -1,0 +1,11 @@
+using PELDARIX.Edge.Connector.Basic;
+
+namespace PELDARIX.Edge.Api.Definition.ApiModel
+{
+    /// <summary>
+    /// Carries no data; only success or failure of the call matters.
+    /// </summary>
+    public class PutDeviceWalkResponse
+    {
+    }
+}

@@ -1,0 +1,36 @@
+using System.Threading;
+using System.Threading.Tasks;
+using WELTERIX.Tools.CmdExec.Definition;
+using PELDARIX.Edge.Installer.Services.Definitions;
+
+using Microsoft.Extensions.Logging;
+
+namespace PELDARIX.Edge.Installer.Services.Windows;
+
+/// <summary>
+/// Removes a Windows service by running sc delete with the quotes taken out of its name.
+/// </summary>
+public class UnRegisterServiceWindows : IUnRegisterService
+{
+    private readonly ILogger<UnRegisterServiceWindows> _Logger;
+    private readonly ICmdExecute _CmdExecuteExecute;
+
+    public UnRegisterServiceWindows(ILogger<UnRegisterServiceWindows> logger, ICmdExecute cmdExecuteWindows)
+    {
+        _Logger = logger;
+        _CmdExecuteExecute = cmdExecuteWindows;
+    }
+
+
+    public async Task UnRegister(ServiceParm parm, CancellationToken ct)
+    {
+        _Logger.LogInformation("Unregistering " + parm.Name + "...");
+        var cmd = WindowsHelper.BuildServiceDeleteCommand(parm.Name);
+        _Logger.LogInformation("Executing " + cmd);
+        // The result is logged but not checked, so the method logs success even when the delete
+        // fails.
+        var result = await _CmdExecuteExecute.ExecuteCmd(cmd);
+        _Logger.LogInformation(result.ToString());
+        _Logger.LogInformation("Unregistered " + parm.Name + " OK");
+    }
+}

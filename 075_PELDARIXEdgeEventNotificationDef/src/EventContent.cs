@@ -1,0 +1,4 @@
+namespace PELDARIX.Edge.EventNotification.Definition;
+
+//immutable record
+public record EventContent(string Value);

@@ -1,0 +1,13 @@
+#nullable enable
+using PELDARIX.Edge.Connector.Basic;
+
+namespace PELDARIX.Edge.Api.Unregsiter.Definition;
+
+/// <summary>
+/// Request body for unregistering a component; the identifiers are fixed at construction and cannot
+/// be replaced afterwards.
+/// </summary>
+public class PostUnregsiterRequest(DcaIdentifiers dcaIdentifiers)
+{
+    public DcaIdentifiers DcaIdentifiers { get; } = dcaIdentifiers;
+}
