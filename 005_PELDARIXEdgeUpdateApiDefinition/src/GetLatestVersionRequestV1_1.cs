@@ -1,5 +1,6 @@
 using PELDARIX.Common.Enums;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
+using PELDARIX.OEM;
 using System;
 
 namespace PELDARIX.Edge.Update.Api.Definition

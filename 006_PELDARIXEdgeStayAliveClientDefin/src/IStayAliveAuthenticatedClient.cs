@@ -4,7 +4,7 @@ namespace PELDARIX.Edge.StayAlive.Client.Definition
     using System.Threading;
     using System.Threading.Tasks;
     using PELDARIX.Edge.StayAlive.Api.Definition.Models;
-    using Refit;
+    using global::Refit;
 
     /// <summary>
     /// Refit generates the implementation at runtime, and its HttpClient has to carry the

@@ -4,7 +4,7 @@ namespace PELDARIX.Edge.StayAlive.Client.Definition
     using System.Threading;
     using System.Threading.Tasks;
     using PELDARIX.Edge.StayAlive.Api.Definition.Models;
-    using Refit;
+    using global::Refit;
 
     /// <summary>
     /// Intended to be run be the DCA (i.e. running the apps on the machines themselves).

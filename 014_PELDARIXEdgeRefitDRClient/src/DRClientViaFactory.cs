@@ -1,6 +1,6 @@
 using PELDARIX.Edge.Client.Definitions.Interfaces;
 using PELDARIX.Edge.Api.Definition.ApiModel;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using PELDARIX.Edge.Connector.Common.ApiModel.Notification;
 using PELDARIX.Edge.Connector.Common.ApiModel.Query;
 using PELDARIX.Edge.Connector.Common.ApiModel.Result;

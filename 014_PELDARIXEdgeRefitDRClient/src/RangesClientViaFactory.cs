@@ -1,6 +1,6 @@
 using PELDARIX.Edge.Ranges.Client.Definition;
 using PELDARIX.Edge.Api.Definition.ApiModel;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using PELDARIX.Edge.Refit.DRClient.RefitInternalGenerated;
 
 namespace PELDARIX.Edge.Refit.DRClient;

@@ -1,7 +1,7 @@
 using PELDARIX.Edge.Update.Client.Definitions;
 using PELDARIX.Edge.Update.Api.Definition;
 using PELDARIX.Common.Enums;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using PELDARIX.Edge.Refit.DRClient.RefitInternalGenerated;
 
 namespace PELDARIX.Edge.Refit.DRClient;
@@ -25,7 +25,7 @@ public class UpdateApiClientViaFactory : IUpdateApiClient
 /// The four version parts are forwarded separately in major, minor, build, revision order; swapping
 /// any of them changes the request.
 /// </summary>
-public System.Threading.Tasks.Task<PELDARIX.Edge.Update.Api.Definition.GetLatestVersionDetailsResponse> GetLatestVersionV1_1(System.Guid dcaInstanceID,string BuildRID,PELDARIX.Common.Enums.ProductType_Values productType_Value,int major,int minor,int build,int revision,PELDARIX.Edge.Connector.Basic.OEMEnum oemID,System.Threading.CancellationToken ct){ return Inner.GetLatestVersionV1_1( dcaInstanceID, BuildRID, productType_Value, major, minor, build, revision, oemID, ct); }
+public System.Threading.Tasks.Task<PELDARIX.Edge.Update.Api.Definition.GetLatestVersionDetailsResponse> GetLatestVersionV1_1(System.Guid dcaInstanceID,string BuildRID,PELDARIX.Common.Enums.ProductType_Values productType_Value,int major,int minor,int build,int revision,PELDARIX.OEM.OEMEnum oemID,System.Threading.CancellationToken ct){ return Inner.GetLatestVersionV1_1( dcaInstanceID, BuildRID, productType_Value, major, minor, build, revision, oemID, ct); }
 /// <summary>
 /// HttpContent is disposable and is not disposed here, so the caller owns it.
 /// </summary>
@@ -34,6 +34,6 @@ public System.Threading.Tasks.Task<System.Net.Http.HttpContent> Download(System.
 /// This is the only call with no cancellation token, so it cannot be cancelled from here.
 /// </summary>
 public System.Threading.Tasks.Task<WELTERIX.Tools.ReleaseInfo.Definition.ReleaseInfoModel> GetReleaseInfo(){ return Inner.GetReleaseInfo(); }
-public System.Threading.Tasks.Task<PELDARIX.Edge.Update.Api.Definition.GetClientLatestVersionsResponse> GetClientLatestVersions(System.Guid dcaInstanceID,string BuildRID,PELDARIX.Edge.Connector.Basic.OEMEnum oemID,System.Threading.CancellationToken ct){ return Inner.GetClientLatestVersions( dcaInstanceID, BuildRID, oemID, ct); }
-public System.Threading.Tasks.Task<PELDARIX.Edge.Update.Api.Definition.GetAllLatestVersionsResponse> GetAllLatestVersions(PELDARIX.Edge.Connector.Basic.OEMEnum oemID,System.Threading.CancellationToken ct){ return Inner.GetAllLatestVersions( oemID, ct); }
+public System.Threading.Tasks.Task<PELDARIX.Edge.Update.Api.Definition.GetClientLatestVersionsResponse> GetClientLatestVersions(System.Guid dcaInstanceID,string BuildRID,PELDARIX.OEM.OEMEnum oemID,System.Threading.CancellationToken ct){ return Inner.GetClientLatestVersions( dcaInstanceID, BuildRID, oemID, ct); }
+public System.Threading.Tasks.Task<PELDARIX.Edge.Update.Api.Definition.GetAllLatestVersionsResponse> GetAllLatestVersions(PELDARIX.OEM.OEMEnum oemID,System.Threading.CancellationToken ct){ return Inner.GetAllLatestVersions( oemID, ct); }
 }

@@ -1,5 +1,5 @@
 using PELDARIX.Edge.Connector.Basic.ApiModel;
-using PELDARIX.Edge.Connector.Basic.Model;
+using PELDARIX.Common;
 
 namespace PELDARIX.Edge.Api.Unregsiter.Definition.ApiModel
 {

@@ -13,24 +13,24 @@ namespace PELDARIX.Common.Enums
 		/// Each RID here must match a case in BuildRIDFromString.
 		/// </summary>
 		[BuildRID_Values(RID = "portable")]
-		Portable = 1,
+		portable = 1,
 
 		[BuildRID_Values(RID = "win-x86")]
-		Winx86 = 2,
+		win_x86 = 2,
 
 		[BuildRID_Values(RID = "win-x64")]
-		WinX64 = 3,
+		win_x64 = 3,
 
 		[BuildRID_Values(RID = "linux-arm")]
-		LinuxArm = 4,
+		linux_arm = 4,
 
 		[BuildRID_Values(RID = "linux-arm64")]
-		LinuxArm64 = 5,
+		linux_arm64 = 5,
 
 		[BuildRID_Values(RID = "linux-x86")]
-		LinuxX86 = 6,
+		linux_x86 = 6,
 
 		[BuildRID_Values(RID = "linux-x64")]
-		LinuxX64 = 7,
+		linux_x64 = 7,
 	}
 }

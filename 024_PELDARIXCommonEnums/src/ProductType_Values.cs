@@ -11,7 +11,7 @@ namespace PELDARIX.Common.Enums
     ,
 		Edge = 10
     ,
-		EdgeUI = 20
+		EdgeUi = 20
     ,
 		EdgeWriter = 30
 	}

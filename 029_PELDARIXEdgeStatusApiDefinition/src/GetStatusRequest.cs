@@ -1,4 +1,4 @@
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;

@@ -1,4 +1,4 @@
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using WELTERIX.Tools.Collections;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using PELDARIX.Edge.Status.Definition.Interfaces;
 using WELTERIX.Tools.TimeProvider;
 using System;

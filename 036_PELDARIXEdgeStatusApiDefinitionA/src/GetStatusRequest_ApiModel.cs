@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using PELDARIX.Edge.Connector.Basic.ApiModel;
 using PELDARIX.Edge.Status.Definition.ApiModel;
 

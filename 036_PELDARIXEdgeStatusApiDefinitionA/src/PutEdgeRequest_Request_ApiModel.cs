@@ -1,7 +1,7 @@
 using System;
 using PELDARIX.Edge.Connector.Basic.ApiModel;
 using PELDARIX.Common.Enums;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 
 namespace PELDARIX.Edge.Status.Api.Definition.ApiModel
 {

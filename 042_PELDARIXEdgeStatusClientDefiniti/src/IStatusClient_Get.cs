@@ -1,9 +1,10 @@
 namespace PELDARIX.Edge.Status.Client.Definition
 {
-    using PELDARIX.Edge.Connector.Basic;
+    using PELDARIX.Common;
     using PELDARIX.Common.Enums;
+    using PELDARIX.BaseStore.Enums;
     using PELDARIX.Edge.Status.Api.Definition.ApiModel;
-    using Refit;
+    using global::Refit;
     using System.Threading;
     using System.Threading.Tasks;
 

@@ -11,7 +11,7 @@ namespace PELDARIX.Edge.Install.Tools
     /// </summary>
     public class AssemblyVersionService : IAssemblyVersionService
     {
-        public Version GetVersion(string path)
+        public System.Version GetVersion(string path)
         {
             // Throws FileNotFoundException when the path does not exist; a file with no version
             // resource yields 0.0.0.0.

@@ -1,5 +1,6 @@
 using PELDARIX.Edge.Api.Auth.Definition;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
+using PELDARIX.BaseStore.Enums;
 using PELDARIX.Edge.Identifiers.Definition;
 using PELDARIX.Edge.Install.Definitions.Configuration;
 using PELDARIX.Edge.Install.Version.Definitions;

@@ -24,8 +24,6 @@ namespace WELTERIX.Tools.BuildRuntimeID
                 obj = new BuildInfo_linux_x86();
             else if (value == PELDARIX.Common.Enums.BuildRID_Values.linux_x64)
                 obj = new BuildInfo_linux_x64();
-            else if (value == PELDARIX.Common.Enums.BuildRID_Values.win)
-                obj = new BuildInfo_portable();
             else if (value == PELDARIX.Common.Enums.BuildRID_Values.portable)
                 obj = new BuildInfo_portable();
             else

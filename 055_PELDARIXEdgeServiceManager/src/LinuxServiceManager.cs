@@ -163,11 +163,11 @@ namespace PELDARIX.Edge.ServiceManager
                 var res = await _CmdExecuteLinux.ExecuteCmd(asBashCmd);
                 _Logger.LogDebug(res.ToString());
 
-                // This is a substring test, so "disabled" also contains "enabled" and yields
-                // enabled. Any other output, including empty output, counts as disabled.
-                if (res.StandardOutput.Contains("enabled")) { oRetVal = ServiceStartupStatus_Values.enabled; }else { oRetVal = ServiceStartupStatus_Values.disabled; }
+                // The answer must begin with "enabled" ("disabled" also contains the word). Any
+                // other output, including empty output, counts as disabled.
+                if (res.StandardOutput.TrimStart().StartsWith("enabled")) { oRetVal = ServiceStartupStatus_Values.Enabled; }else { oRetVal = ServiceStartupStatus_Values.Disabled; }
 
-            }catch (Exception ex){ _Logger.LogError(ex, "Error getting " + serviceName + " service startup state"); oRetVal = ServiceStartupStatus_Values.error; }
+            }catch (Exception ex){ _Logger.LogError(ex, "Error getting " + serviceName + " service startup state"); oRetVal = ServiceStartupStatus_Values.Error; }
 
             _Logger.LogInformation($"IsDisabled => {oRetVal}");
 

@@ -91,5 +91,20 @@ namespace PELDARIX.Edge.ServiceManager
 
 			return ServiceStatus_Values.RUNNING;
 		}
+
+		/// <summary>
+		/// Disabled when the service's start type is Disabled, Enabled for any other start type,
+		/// Error when the service cannot be read.
+		/// </summary>
+		public Task<ServiceStartupStatus_Values> IsDisabled(string serviceName, CancellationToken ct) {
+			try {
+				using var sc = new ServiceController(serviceName);
+				return Task.FromResult(sc.StartType == ServiceStartMode.Disabled ? ServiceStartupStatus_Values.Disabled : ServiceStartupStatus_Values.Enabled);
+			}
+			catch (Exception ex) {
+				_Logger.LogError(ex, "Error getting " + serviceName + " service startup state");
+				return Task.FromResult(ServiceStartupStatus_Values.Error);
+			}
+		}
 	}
 }

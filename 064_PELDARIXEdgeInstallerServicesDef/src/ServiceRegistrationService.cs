@@ -1,4 +1,3 @@
-using PELDARIX.Edge.Install.Definitions.Exceptions;
 using PELDARIX.Edge.Install.Definitions.Configuration;
 
 namespace PELDARIX.Edge.Installer.Services.Definitions

@@ -1,5 +1,5 @@
 #nullable enable
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 
 namespace PELDARIX.Edge.Api.Unregsiter.Definition;
 

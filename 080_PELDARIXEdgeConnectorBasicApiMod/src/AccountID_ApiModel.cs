@@ -1,3 +1,5 @@
+using PELDARIX.Common;
+using PELDARIX.BaseStore.Enums;
 using System;
 
 namespace PELDARIX.Edge.Connector.Basic.ApiModel

@@ -1,3 +1,5 @@
+using PELDARIX.Common;
+using PELDARIX.BaseStore.Enums;
 namespace PELDARIX.Edge.Connector.Basic.ApiModel
 {
     public class DatabaseID_ApiModel

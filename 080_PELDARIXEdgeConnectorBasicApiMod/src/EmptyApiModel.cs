@@ -1,3 +1,4 @@
+using PELDARIX.Common;
 namespace PELDARIX.Edge.Connector.Basic.ApiModel
 {
     /// <summary>

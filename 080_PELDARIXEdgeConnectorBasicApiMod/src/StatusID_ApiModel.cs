@@ -1,3 +1,4 @@
+using PELDARIX.Common;
 using System;
 
 namespace PELDARIX.Edge.Connector.Basic.ApiModel

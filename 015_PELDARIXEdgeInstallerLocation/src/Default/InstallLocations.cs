@@ -11,7 +11,8 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Runtime.InteropServices;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
+using PELDARIX.OEM;
 
 namespace PELDARIX.Edge.Installer.Location.Default
 {
@@ -49,7 +50,7 @@ namespace PELDARIX.Edge.Installer.Location.Default
                 {
                     return @Path.Combine("/usr", "bin");
                 }
-                else if (_BuildInfo.BuildRID == BuildRID_Values.X64)
+                else if (_BuildInfo.BuildRID == BuildRID_Values.win_x64)
                 {
                     return Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles);
                 }
@@ -149,7 +150,7 @@ namespace PELDARIX.Edge.Installer.Location.Default
                 ServiceExe = Path.GetFileName(VersionService.EntryAssembly.Location),
                 ServiceName = ((IEdgeOEM)this).ServiceName(productType_Values),
                 Version = VersionService.AssemblyVersion,
-                BuildRID = EnumHelper.GetAttribute<BuildRID_ValueTools.BuildRID_ValuesAttribute>(buildRID).RID,
+                BuildRID = EnumHelper.GetAttribute<PELDARIX.Common.Enums.BuildRID_ValueTools.BuildRID_ValuesAttribute>(buildRID).RID,
                 Oem = OemID,
             };
 
@@ -265,13 +266,13 @@ namespace PELDARIX.Edge.Installer.Location.Default
 
             switch (productType_Values)
             {
-                case ProductType_Values.AgentUpdate:
+                case ProductType_Values.Updater:
                     MigrateUpdater();
                     break;
-                case ProductType_Values.EdgeService:
+                case ProductType_Values.Edge:
                     MigrateEdge();
                     break;
-                case ProductType_Values.EdgeUIService:
+                case ProductType_Values.EdgeUi:
                     MigrateEdgeUi();
                     break;
                 default:

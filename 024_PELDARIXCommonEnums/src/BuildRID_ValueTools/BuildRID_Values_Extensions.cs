@@ -9,16 +9,16 @@ namespace PELDARIX.Common.Enums.BuildRID_ValueTools
 		#region Methods
 
 		/// <summary>
-		/// Only the four linux targets count; Portable and _NotDefined return false.
+		/// Only the four linux targets count; portable and _NotDefined return false.
 		/// </summary>
 		public static bool IsLinux(this BuildRID_Values rid)
 		{
 			return rid switch
 			{
-				BuildRID_Values.LinuxArm => true,
-				BuildRID_Values.LinuxArm64 => true,
-				BuildRID_Values.LinuxX64 => true,
-				BuildRID_Values.LinuxX86 => true,
+				BuildRID_Values.linux_arm => true,
+				BuildRID_Values.linux_arm64 => true,
+				BuildRID_Values.linux_x64 => true,
+				BuildRID_Values.linux_x86 => true,
 				_ => false
 			};
 		}
@@ -36,15 +36,15 @@ namespace PELDARIX.Common.Enums.BuildRID_ValueTools
 			// this switch does not read them.
 			return str switch
 			{
-				"win-x86" => BuildRID_Values.Winx86,
-				"win-x64" => BuildRID_Values.WinX64,
+				"win-x86" => BuildRID_Values.win_x86,
+				"win-x64" => BuildRID_Values.win_x64,
 
-				"linux-arm" => BuildRID_Values.LinuxArm,
-				"linux-arm64" => BuildRID_Values.LinuxArm64,
-				"linux-x86" => BuildRID_Values.LinuxX86,
-				"linux-x64" => BuildRID_Values.LinuxX64,
+				"linux-arm" => BuildRID_Values.linux_arm,
+				"linux-arm64" => BuildRID_Values.linux_arm64,
+				"linux-x86" => BuildRID_Values.linux_x86,
+				"linux-x64" => BuildRID_Values.linux_x64,
 
-				"portable" => BuildRID_Values.Portable,
+				"portable" => BuildRID_Values.portable,
 
 				_ => BuildRID_Values._NotDefined
 			};

@@ -1,5 +1,6 @@
 using PELDARIX.Common.Enums;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
+using PELDARIX.OEM;
 using PELDARIX.Edge.Update.Api.Definition;
 using System;
 using System.Threading;

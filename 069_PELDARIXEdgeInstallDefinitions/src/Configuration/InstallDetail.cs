@@ -1,5 +1,6 @@
 using PELDARIX.Common.Enums;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
+using PELDARIX.OEM;
 using System;
 using System.IO;
 
@@ -52,7 +53,7 @@ namespace PELDARIX.Edge.Install.Definitions.Configuration
 
         public string ServiceExe { get; set; } = String.Empty;
 
-        public Version Version { get; set; } = new Version(0, 0, 0, 0);
+        public System.Version Version { get; set; } = new System.Version(0, 0, 0, 0);
 
         /// <summary>
         /// "Portable" is the default runtime identifier when none is recorded.

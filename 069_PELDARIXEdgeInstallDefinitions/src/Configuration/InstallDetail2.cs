@@ -8,7 +8,7 @@ namespace PELDARIX.Edge.Install.Definitions.Configuration
     /// </summary>
     public class InstallDetail2
     {
-        public InstallDetail2(ProductType_Values product, string folder, string serviceName, string serviceExe, Version version, string buildRID)
+        public InstallDetail2(ProductType_Values product, string folder, string serviceName, string serviceExe, System.Version version, string buildRID)
         {
             Product = product;
             Folder = folder;
@@ -26,7 +26,7 @@ namespace PELDARIX.Edge.Install.Definitions.Configuration
 
         public string ServiceExe { get; }
 
-        public Version Version { get; }
+        public System.Version Version { get; }
 
         public string BuildRID { get; }
 

@@ -7,6 +7,6 @@ namespace PELDARIX.Edge.Install.Definitions.Interfaces
         /// <summary>
         /// Reads the version of the file found at the given path.
         /// </summary>
-        Version GetVersion(string path);
+        System.Version GetVersion(string path);
     }
 }

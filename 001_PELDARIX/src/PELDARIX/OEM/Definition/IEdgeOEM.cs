@@ -1,4 +1,4 @@
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using PELDARIX.Common.Enums;
 
 namespace PELDARIX.OEM.Definition

@@ -1,6 +1,6 @@
 using System;
 using PELDARIX.OEM.Definition;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using PELDARIX.Common.Enums;
 
 namespace PELDARIX.OEM.Edge

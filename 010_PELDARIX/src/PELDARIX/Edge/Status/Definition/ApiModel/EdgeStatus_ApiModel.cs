@@ -3,7 +3,7 @@ using System.Linq;
 using PELDARIX.Edge.Connector.Basic.ApiModel;
 using PELDARIX.Edge.Status.Definition.ApiModel;
 using WELTERIX.Tools.Collections;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using System.CodeDom.Compiler;
 using PELDARIX.Edge.Status.Definition;
 

@@ -1,6 +1,6 @@
 using PELDARIX.Edge.Connector.Basic.ApiModel;
 using PELDARIX.Edge.Status.Definition.ApiModel;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using System.CodeDom.Compiler;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,5 @@
 using PELDARIX.Common.Enums;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
 using System;
 
 namespace PELDARIX.Edge.Api.Logger.Definition

@@ -4,7 +4,8 @@ using System.Threading;
 using System.Threading.Tasks;
 using Refit;
 using PELDARIX.Common.Enums;
-using PELDARIX.Edge.Connector.Basic;
+using PELDARIX.Common;
+using PELDARIX.OEM;
 using PELDARIX.Edge.Update.Api.Definition;
 using WELTERIX.Tools.ReleaseInfo.Definition;
 

@@ -1,0 +1,6 @@
+namespace PELDARIX.Edge.Install.Version.Definitions;
+
+public interface IVersionService
+{
+    string ProductVersionAsString { get; }
+}

@@ -1,0 +1,7 @@
+namespace WELTERIX.Tools.Serialization.Definition
+{
+    public interface IJsonSerializer
+    {
+        T Deserialize<T>(string json);
+    }
+}
