@@ -7,6 +7,7 @@ using System.Collections.Generic;
 /// <summary>
 /// Immutable list wrapper whose equality is by content and position.
 /// </summary>
+[System.Text.Json.Serialization.JsonConverter(typeof(ListCollectionJsonConverter))]
 public sealed class ListCollection<T> : IListCollection<T>, IEquatable<ListCollection<T>>
 {
     #region Private Static Method
