@@ -151,6 +151,7 @@ public static class ClientFactory
         });
         _ = services.AddSingleton<IGetTokenService>(sp => sp.GetRequiredService<GetTokenService>());
         _ = services.AddSingleton<Identifiers.Definition.ICurrentDcaIdentifiers>(sp => sp.GetRequiredService<GetTokenService>());
+        services.TryAddSingleton(typeof(IClientFactory<>), typeof(ClientFactory<>));
         return services;
     }
 

@@ -17,6 +17,8 @@ using PELDARIX.Edge.StayAlive.Api.Definition.Models;
 using PELDARIX.Edge.Update.Api.Definition;
 
 var builder = WebApplication.CreateBuilder(args);
+// Refit writes enums in bodies by name; the URL parameters carry their numbers.
+builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.Converters.Add(new System.Text.Json.Serialization.JsonStringEnumConverter()));
 var app = builder.Build();
 IConfigurationSection settings = app.Configuration.GetSection("StubServer");
 string installKey = settings["InstallKey"] ?? string.Empty;

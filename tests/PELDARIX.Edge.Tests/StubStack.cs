@@ -50,7 +50,9 @@ public sealed class StubStack : IDisposable
             start.ArgumentList.Add(a);
         }
         _Server = Process.Start(start)!;
-        _Server.OutputDataReceived += (s, e) => { };
+        var log = new StreamWriter(Path.Combine(Work, "server.log")) { AutoFlush = true };
+        _Server.OutputDataReceived += (s, e) => { lock (log) log.WriteLine(e.Data); };
+        _Server.ErrorDataReceived += (s, e) => { lock (log) log.WriteLine(e.Data); };
         _Server.BeginOutputReadLine();
         _Server.BeginErrorReadLine();
         for (int i = 0; i < 100; i++)
@@ -139,6 +141,6 @@ public sealed class StubStack : IDisposable
     {
         try { _Server.Kill(true); } catch (InvalidOperationException) { }
         _Server.Dispose();
-        Directory.Delete(Work, true);
+        if (Environment.GetEnvironmentVariable("KEEP_TEST_WORK") == null) Directory.Delete(Work, true);
     }
 }
