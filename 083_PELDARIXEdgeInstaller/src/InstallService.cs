@@ -181,7 +181,7 @@ namespace PELDARIX.Edge.Installer
         private InstallConfig UpdateInstallFile(Action<InstallConfig> change)
         {
             string file = _InstallLocations.STORAGE_INSTALL_FILE;
-            InstallConfigWrapper wrapper = (File.Exists(file) ? JsonConvert.DeserializeObject<InstallConfigWrapper>(File.ReadAllText(file)) : null) ?? new InstallConfigWrapper();
+            InstallConfigWrapper wrapper = Program.ReadInstallFile(file);
             change(wrapper.InstallConfig);
             File.WriteAllText(file, JsonConvert.SerializeObject(wrapper, Formatting.Indented));
             return wrapper.InstallConfig;

@@ -72,6 +72,12 @@ namespace PELDARIX.Edge.Installer
             return 0;
         }
 
+        /// <summary>
+        /// install.json as it is, or an empty one where there is none yet.
+        /// </summary>
+        internal static InstallConfigWrapper ReadInstallFile(string file) =>
+            (File.Exists(file) ? JsonConvert.DeserializeObject<InstallConfigWrapper>(File.ReadAllText(file)) : null) ?? new InstallConfigWrapper();
+
         internal static IServiceCollection BuildServices(Options.ProgramOptions options)
         {
             var services = new ServiceCollection();
@@ -110,7 +116,7 @@ namespace PELDARIX.Edge.Installer
 
             // The API clients take their addresses, sign-in and proxy from install.json as it is at start.
             string installFile = InstallLocationsHelper.GetInstallLocations(BuildInfoHelper.GetRID()).STORAGE_INSTALL_FILE;
-            InstallConfig installConfig = (File.Exists(installFile) ? JsonConvert.DeserializeObject<InstallConfigWrapper>(File.ReadAllText(installFile)) : null)?.InstallConfig ?? new InstallConfig();
+            InstallConfig installConfig = ReadInstallFile(installFile).InstallConfig;
 
             services.AddOptions<ApiClientConfig>().Configure(c =>
             {

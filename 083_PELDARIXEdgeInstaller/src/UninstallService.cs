@@ -8,7 +8,6 @@ namespace PELDARIX.Edge.Installer
     using System.Threading.Tasks;
 
     using Microsoft.Extensions.Logging;
-    using Newtonsoft.Json;
 
     using PELDARIX.Edge.Install.Definitions.Configuration;
     using PELDARIX.Edge.Install.Definitions.Interfaces;
@@ -56,9 +55,7 @@ namespace PELDARIX.Edge.Installer
         {
             if (options.Unregister)
             {
-                string file = _InstallLocations.STORAGE_INSTALL_FILE;
-                InstallConfig installConfig = (File.Exists(file) ? JsonConvert.DeserializeObject<InstallConfigWrapper>(File.ReadAllText(file)) : null)?.InstallConfig ?? new InstallConfig();
-                await _UnRegsiterEdgeInstanceService.UnRegister(installConfig.ApiClient.SignIn, ct).ConfigureAwait(false);
+                await _UnRegsiterEdgeInstanceService.UnRegister(Program.ReadInstallFile(_InstallLocations.STORAGE_INSTALL_FILE).InstallConfig.ApiClient.SignIn, ct).ConfigureAwait(false);
             }
 
             // What install.json records, else every product at its default folder.
