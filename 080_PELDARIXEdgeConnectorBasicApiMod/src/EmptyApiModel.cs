@@ -1,4 +1,3 @@
-using PELDARIX.Common;
 namespace PELDARIX.Edge.Connector.Basic.ApiModel
 {
     /// <summary>
