@@ -147,10 +147,6 @@ public class ApiClientTests : IClassFixture<StubStack>
         Assert.DoesNotContain("Bearer ", text);
     }
 
-    private sealed class FixedClock(DateTime now) : ITimeProvider
-    {
-        public DateTime Now { get; set; } = now;
-    }
 
     private sealed class ListLoggerProvider(List<string> lines) : ILoggerProvider
     {

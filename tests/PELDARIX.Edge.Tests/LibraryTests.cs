@@ -1,12 +1,10 @@
 using System.Net;
-using Microsoft.Extensions.Logging.Abstractions;
 using PELDARIX.Common;
 using PELDARIX.Edge.Status.Definition;
 using WELTERIX.Hostname;
 using WELTERIX.Hostname.Definition;
 using WELTERIX.Snmp.Definition;
 using WELTERIX.Tools.Lock;
-using WELTERIX.Tools.TimeProvider;
 using WELTERIX.Tools.TriggerSchedule;
 using Xunit;
 
@@ -18,10 +16,6 @@ namespace PELDARIX.Edge.Tests;
 /// </summary>
 public class LibraryTests
 {
-    private sealed class FixedClock(DateTime now) : ITimeProvider
-    {
-        public DateTime Now { get; } = now;
-    }
 
     [Fact]
     public void StatusBatch_IsTakenWhole_AndAFreshOneBegins()

@@ -8,7 +8,6 @@ using PELDARIX.Edge.ServiceManager.Definitions.Enum;
 using PELDARIX.Edge.Update.Tools;
 using WELTERIX.Tools.CmdExec.DebianLinux;
 using WELTERIX.Tools.Serialization;
-using WELTERIX.Tools.TimeProvider;
 using Xunit;
 
 namespace PELDARIX.Edge.Tests;
@@ -90,8 +89,4 @@ public class ServiceAndBackupTests : IClassFixture<StubStack>
         await second.Lock();
     }
 
-    private sealed class FixedClock(DateTime now) : ITimeProvider
-    {
-        public DateTime Now { get; } = now;
-    }
 }

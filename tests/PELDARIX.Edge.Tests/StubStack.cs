@@ -7,6 +7,7 @@ using PELDARIX.Common.Enums;
 using PELDARIX.Edge.Install.Definitions.Configuration;
 using PELDARIX.Edge.Installer.Location.Definitions;
 using WELTERIX.Tools.BuildRuntimeID;
+using WELTERIX.Tools.TimeProvider;
 
 namespace PELDARIX.Edge.Tests;
 
@@ -143,4 +144,12 @@ public sealed class StubStack : IDisposable
         _Server.Dispose();
         if (Environment.GetEnvironmentVariable("KEEP_TEST_WORK") == null) Directory.Delete(Work, true);
     }
+}
+
+/// <summary>
+/// A clock that stands where a test sets it.
+/// </summary>
+public sealed class FixedClock(DateTime now) : ITimeProvider
+{
+    public DateTime Now { get; set; } = now;
 }
