@@ -107,6 +107,8 @@ namespace PELDARIX.Edge.Installer
             {
                 foreach (ProductType_Values product in products)
                 {
+                    // Only what install.json records is registered, so uninstall removes all that install registered.
+                    if (await _InstallInfoService.GetInstallDetail(product).ConfigureAwait(false) == null) continue;
                     string serviceName = _EdgeOEM.ServiceName(product);
                     await _ServiceRegistrationService.RegisterService(new ServiceParm(serviceName, _EdgeOEM.DisplayName(product), _EdgeOEM.ServiceDescription(product), installFolders.GetServiceExePathFor(product)), ct).ConfigureAwait(false);
                     await _ServiceManager.Start(serviceName, _ServiceTimeout, ct).ConfigureAwait(false);

@@ -123,11 +123,13 @@ public class InstallerTests : IClassFixture<StubStack>, IDisposable
     [Fact]
     public void Install_ProductWithoutRelease_IsSkipped()
     {
-        var (rc, output) = StubStack.RunInstaller("install", "-r", "-e", "-u", "-w", "-p", _Path);
+        var (rc, output) = StubStack.RunInstaller("install", "-e", "-u", "-w", "-p", _Path);
 
         Assert.True(rc == 0, output);
         Assert.Contains("No release of EdgeUi", output);
         Assert.Empty(_Stack.ReadInstallFile().Installs);
+        string unit = ((IEdgeOEM)_Stack.Locations).ServiceName(ProductType_Values.EdgeUi);
+        Assert.False(File.Exists($"/lib/systemd/system/{unit}.service") || File.Exists($"/etc/systemd/system/{unit}.service"), output);
     }
 
     [Fact]
