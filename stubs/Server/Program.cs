@@ -15,6 +15,7 @@ using PELDARIX.Edge.Status.Api.Definition.ApiModel;
 using PELDARIX.Edge.Status.Definition.ApiModel;
 using PELDARIX.Edge.StayAlive.Api.Definition.Models;
 using PELDARIX.Edge.Update.Api.Definition;
+using ReleaseType_Values = PELDARIX.ClientStore.Enums.ReleaseType_Values;
 
 var builder = WebApplication.CreateBuilder(args);
 // Refit writes enums in bodies by name; the URL parameters carry their numbers.
@@ -98,6 +99,29 @@ app.MapGet("/LatestVersion/{dca:guid}/{rid}/{product:int}/{major:int}/{minor:int
         SHA512Hash = Hash(SHA512.Create(), package),
         ReleaseDate = File.GetLastWriteTimeUtc(package),
     });
+});
+
+// One product per package in the folder, at the released version, from the same settings as /LatestVersion.
+List<ProductVersion> Products() => Enum.GetValues<ProductType_Values>()
+    .Select(p => (Product: p, Package: PackageFor((int)p))).Where(p => p.Package != null)
+    .Select(p => new ProductVersion { ProductType = p.Product, Version = settings["ReleaseVersion"] ?? "1.0.0.0", ReleaseDate = File.GetLastWriteTimeUtc(p.Package!) })
+    .ToList();
+ReleaseType_Values releaseType = settings.GetValue("ReleaseType", ReleaseType_Values.Normal);
+
+app.MapGet("/LatestVersions/{dca:guid}/{rid}/{oem:int}", (HttpRequest http, Guid dca, string rid, int oem) =>
+{
+    if (Refused(http, false)) return Results.Unauthorized();
+    List<ProductVersion> products = Products();
+    app.Logger.LogInformation("LatestVersions for {Dca} ({Rid}, oem {Oem}): {Count} products", dca, rid, oem, products.Count);
+    return Results.Json(new GetClientLatestVersionsResponse { ReleaseType = releaseType, Products = products });
+});
+
+app.MapGet("/LatestVersions/{oem:int}", (HttpRequest http, int oem) =>
+{
+    if (Refused(http, false)) return Results.Unauthorized();
+    var info = new LatestVersionInfo { ReleaseType = releaseType, RID = settings["RID"] ?? "linux-x64", Products = Products() };
+    app.Logger.LogInformation("LatestVersions of oem {Oem}: {Count} products", oem, info.Products.Count);
+    return Results.Json(new GetAllLatestVersionsResponse { LatestVersions = { info } });
 });
 
 app.MapGet("/Download/{dca:guid}/{id:guid}", (HttpRequest http, Guid dca, Guid id) =>

@@ -8,6 +8,7 @@ using PELDARIX.Edge.Identifiers.Definition;
 using PELDARIX.Edge.Install.Definitions.Configuration;
 using PELDARIX.Edge.Install.Version;
 using PELDARIX.Edge.Install.Version.Definitions;
+using PELDARIX.Edge.Installer.Definitions;
 using PELDARIX.Edge.Logger.Client.Definition;
 using PELDARIX.Edge.LoginClient.Definition;
 using PELDARIX.Edge.Refit;
@@ -21,6 +22,9 @@ using PELDARIX.Edge.StayAlive.Api.Definition.Enums;
 using PELDARIX.Edge.StayAlive.Api.Definition.Models;
 using PELDARIX.Edge.StayAlive.Client.Definition;
 using PELDARIX.Edge.StayAlive.EventInjector.Client.Definition;
+using PELDARIX.Edge.Update.Api.Definition;
+using PELDARIX.Edge.Update.Client.Definitions;
+using PELDARIX.OEM.Definition;
 using WELTERIX.Tools.Collections;
 using WELTERIX.Tools.TimeProvider;
 using Xunit;
@@ -115,6 +119,25 @@ public class ApiClientTests : IClassFixture<StubStack>
         Assert.True(after);
         Assert.Equal("go", Assert.Single(tasks.Payloads).EventContent.Content);
         Assert.False((await stayAlive.Poll(_Instance, CancellationToken.None)).Result);
+    }
+
+    [Fact]
+    public async Task UpdateClient_ListsTheLatestVersionsOfThePackages()
+    {
+        _Stack.Reset();
+        _Stack.AddPackage(ProductType_Values.Edge, "Edge");
+        _Stack.AddPackage(ProductType_Values.Updater, "Updater");
+        using ServiceProvider sp = PELDARIX.Edge.Installer.Program.BuildServices(new Options.InstallOptions()).BuildServiceProvider();
+        var client = sp.GetRequiredService<IUpdateApiClient>();
+        var oem = sp.GetRequiredService<IEdgeOEM>().OemID;
+
+        GetClientLatestVersionsResponse mine = await client.GetClientLatestVersions(_Instance, "linux-x64", oem, CancellationToken.None);
+        GetAllLatestVersionsResponse all = await client.GetAllLatestVersions(oem, CancellationToken.None);
+
+        foreach (var products in new[] { mine.Products, Assert.Single(all.LatestVersions).Products })
+        {
+            Assert.Equal(new[] { "Edge 2.1.0.7", "Updater 2.1.0.7" }, products.Select(p => $"{p.ProductType} {p.Version}").Order());
+        }
     }
 
     [Fact]
