@@ -31,6 +31,7 @@ namespace PELDARIX.Edge.Installer
     using WELTERIX.Tools.BuildRuntimeID;
     using WELTERIX.Tools.CmdExec.DebianLinux;
     using WELTERIX.Tools.CmdExec.Definition;
+    using WELTERIX.Tools.CmdExec.Windows;
     using WELTERIX.Tools.Serialization;
     using WELTERIX.Tools.Serialization.Definition;
     using WELTERIX.Tools.TimeProvider;
@@ -101,6 +102,7 @@ namespace PELDARIX.Edge.Installer
 
             if (RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
             {
+                services.AddSingleton<ICmdExecute, CmdExecuteWindows>();
                 services.AddSingleton<IServiceManager, WindowsServiceManager>();
                 services.AddSingleton<IRegisterService, RegisterServiceWindows>();
                 services.AddSingleton<IUnRegisterService, UnRegisterServiceWindows>();
