@@ -23,6 +23,7 @@ builder.Services.ConfigureHttpJsonOptions(o => o.SerializerOptions.Converters.Ad
 var app = builder.Build();
 IConfigurationSection settings = app.Configuration.GetSection("StubServer");
 string installKey = settings["InstallKey"] ?? string.Empty;
+string releaseVersion = settings["ReleaseVersion"] ?? "1.0.0.0";
 string packageFolder = settings["PackageFolder"] ?? "packages";
 string dataFolder = settings["DataFolder"] ?? "data";
 Directory.CreateDirectory(dataFolder);
@@ -93,7 +94,7 @@ app.MapGet("/LatestVersion/{dca:guid}/{rid}/{product:int}/{major:int}/{minor:int
     return Results.Json(new GetLatestVersionDetailsResponse
     {
         LatestVersionID = id,
-        LatestVersion = Version.Parse(settings["ReleaseVersion"] ?? "1.0.0.0"),
+        LatestVersion = Version.Parse(releaseVersion),
         SHA1Hash = Hash(SHA1.Create(), package),
         SHA256Hash = Hash(SHA256.Create(), package),
         SHA512Hash = Hash(SHA512.Create(), package),
@@ -104,7 +105,7 @@ app.MapGet("/LatestVersion/{dca:guid}/{rid}/{product:int}/{major:int}/{minor:int
 // One product per package in the folder, at the released version, from the same settings as /LatestVersion.
 List<ProductVersion> Products() => Enum.GetValues<ProductType_Values>()
     .Select(p => (Product: p, Package: PackageFor((int)p))).Where(p => p.Package != null)
-    .Select(p => new ProductVersion { ProductType = p.Product, Version = settings["ReleaseVersion"] ?? "1.0.0.0", ReleaseDate = File.GetLastWriteTimeUtc(p.Package!) })
+    .Select(p => new ProductVersion { ProductType = p.Product, Version = releaseVersion, ReleaseDate = File.GetLastWriteTimeUtc(p.Package!) })
     .ToList();
 ReleaseType_Values releaseType = settings.GetValue("ReleaseType", ReleaseType_Values.Normal);
 

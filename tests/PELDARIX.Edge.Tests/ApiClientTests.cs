@@ -170,7 +170,6 @@ public class ApiClientTests : IClassFixture<StubStack>
         Assert.DoesNotContain("Bearer ", text);
     }
 
-
     private sealed class ListLoggerProvider(List<string> lines) : ILoggerProvider
     {
         public ILogger CreateLogger(string categoryName) => new ListLogger(lines);
