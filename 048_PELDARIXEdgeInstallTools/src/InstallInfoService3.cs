@@ -60,12 +60,13 @@ namespace PELDARIX.Edge.Install.Tools
                 return;
             }
 
-            // Serialises reloads so two callers never deserialize the file at once.
+            // Serialises reloads so two callers never deserialize the file at once. The timestamp
+            // is taken only once the file is read, so a failed or running reload is not skipped.
             _SemaphoreSlim.Wait();
             try
             {
-                _LastWrite = fileLastWrite;
                 _InstallConfig = LoadInstallConfig(fileName);
+                _LastWrite = fileLastWrite;
             }
             finally
             {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text;
 using System.Reflection;
 using System.Runtime.InteropServices;
@@ -32,9 +33,8 @@ namespace WELTERIX.Tools.SystemInfo
             {
                 AssemblyInformationalVersionAttribute[] CLRAttributes = (AssemblyInformationalVersionAttribute[])(typeof(object).Assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false));
 
-                // Index 1 needs a '+' in the version text; without one Split returns a single
-                // element and this throws IndexOutOfRangeException.
-                return CLRAttributes[0].InformationalVersion.Split('+')[1];
+                // A version text without a '+' has no hash part, and gives an empty string.
+                return CLRAttributes[0].InformationalVersion.Split('+').ElementAtOrDefault(1) ?? string.Empty;
             }
         }
 
@@ -56,7 +56,7 @@ namespace WELTERIX.Tools.SystemInfo
             {
                 AssemblyInformationalVersionAttribute[] CLRAttributes = (AssemblyInformationalVersionAttribute[])(typeof(Uri).Assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false));
 
-                return CLRAttributes[0].InformationalVersion.Split('+')[1];
+                return CLRAttributes[0].InformationalVersion.Split('+').ElementAtOrDefault(1) ?? string.Empty;
             }
         }
 

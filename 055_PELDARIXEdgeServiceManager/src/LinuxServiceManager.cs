@@ -78,16 +78,18 @@ namespace PELDARIX.Edge.ServiceManager
             // unlike the surrounding awaits.
             await Task.Delay(TimeSpan.FromSeconds(5), ct);
 
-            // Without cancellation this polls forever if the unit never reaches RUNNING, for
-            // example when it fails or is not found.
+            // Polling ends once the unit is running, or is no longer starting: then it failed or
+            // was not found, and the call throws.
+            var currentState = ServiceStatus_Values._NotDefined;
             while (!ct.IsCancellationRequested) {
-                var currentState = await GetStatus(serviceName, ct).ConfigureAwait(false);
-                if (currentState == ServiceStatus_Values.RUNNING) break;
+                currentState = await GetStatus(serviceName, ct).ConfigureAwait(false);
+                if (currentState == ServiceStatus_Values.RUNNING || !currentState.IsPending()) break;
 
                 await Task.Delay(TimeSpan.FromMilliseconds(_DelayInMs), ct).ConfigureAwait(false);
             }
 
             _Logger.LogDebug(res.ToString());
+            if (currentState != ServiceStatus_Values.RUNNING) throw new InvalidOperationException("'" + serviceName + "' did not start: " + currentState);
             _Logger.LogInformation("Started '" + serviceName + "'");
             return initialState;
         }
@@ -106,11 +108,11 @@ namespace PELDARIX.Edge.ServiceManager
             var res = await _CmdExecuteLinux.ExecuteCmd(asBashCmd);
             _Logger.LogDebug(res.ToString());
 
-            // Without cancellation this loops until STOPPED is parsed; a unit that ends up in some
-            // other state keeps it polling.
+            // Polls until the unit is neither running nor stopping, as when it ends dead, failed
+            // or gone.
             while (!ct.IsCancellationRequested) {
                 var currentState = await GetStatus(serviceName, ct).ConfigureAwait(false);
-                if (currentState == ServiceStatus_Values.STOPPED) break;
+                if (currentState != ServiceStatus_Values.RUNNING && !currentState.IsPending()) break;
                 await Task.Delay(TimeSpan.FromMilliseconds(_DelayInMs), ct).ConfigureAwait(false);
             }
 

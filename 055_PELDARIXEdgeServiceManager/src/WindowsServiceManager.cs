@@ -58,6 +58,8 @@ namespace PELDARIX.Edge.ServiceManager
 
 			while (!sc.Status.Equals(ServiceControllerStatus.Running) && !ct.IsCancellationRequested) {
 				sc.Refresh();
+				// A service back at Stopped after the start request has failed to start.
+				if (sc.Status.Equals(ServiceControllerStatus.Stopped)) throw new InvalidOperationException("'" + serviceName + "' did not start");
 				await Task.Delay(1000, ct);
 			}
 

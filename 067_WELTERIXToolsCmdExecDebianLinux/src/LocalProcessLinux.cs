@@ -16,9 +16,10 @@ namespace WELTERIX.Tools.CmdExec.DebianLinux
         public void OpenFile(string filename)
         {
             _Logger.LogInformation($"Opening file: {filename}");
-            // The file is handed to xdg-open, which picks the desktop's default application. The
-            // using block only releases the handle and does not wait for that application to exit.
-            using (Process.Start("xdg-open", filename)) { }
+            // The file is handed to xdg-open as one argument, spaces and all, and xdg-open picks the
+            // desktop's default application. The using block only releases the handle and does not
+            // wait for that application to exit.
+            using (Process.Start("xdg-open", new[] { filename })) { }
         }
     }
 }

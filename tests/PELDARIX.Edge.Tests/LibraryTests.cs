@@ -1,9 +1,11 @@
 using System.Net;
+using Microsoft.Extensions.Logging.Abstractions;
 using PELDARIX.Common;
 using PELDARIX.Edge.Status.Definition;
 using WELTERIX.Hostname;
 using WELTERIX.Hostname.Definition;
 using WELTERIX.Snmp.Definition;
+using WELTERIX.Tools.CmdExec.DebianLinux;
 using WELTERIX.Tools.Lock;
 using WELTERIX.Tools.TriggerSchedule;
 using Xunit;
@@ -103,8 +105,44 @@ public class LibraryTests
         Assert.Equal(new[] { "other.local" }, cache.ReverseLookup(ip));
         Assert.Null(cache.LastResolvedTo(new DnsEndPoint("never.local", 80)));
 
+        var moved = IPAddress.Parse("10.1.2.4");
+        cache.SetResolved(new DnsEndPoint("other.local", 80), moved);
+        Assert.Empty(cache.ReverseLookup(ip));
+        Assert.Equal(new[] { "other.local" }, cache.ReverseLookup(moved));
+
+        Parallel.For(0, 20000, i =>
+        {
+            var host = new DnsEndPoint("host" + (i % 64) + ".local", 80);
+            cache.SetResolved(host, moved);
+            cache.ReverseLookup(moved);
+            cache.ClearResolved(host, ClearResolvedReason.SocketError);
+        });
+        Assert.Equal(new[] { "other.local" }, cache.ReverseLookup(moved));
+
         Assert.Equal(ip, new IPAddressPickerFirst().Pick(new[] { ip, IPAddress.Loopback }));
         Assert.Null(new IPAddressPickerFirst().Pick(Array.Empty<IPAddress>()));
+    }
+
+    [Fact]
+    public void LocalProcess_HandsAPathWithASpaceToTheOpenerWhole()
+    {
+        string dir = Directory.CreateTempSubdirectory("opener-").FullName;
+        string opener = Path.Combine(dir, "xdg-open"), args = Path.Combine(dir, "args");
+        File.WriteAllText(opener, $"#!/bin/sh\nprintf '%s\\n' \"$@\" > {args}.part && mv {args}.part {args}\n");
+        File.SetUnixFileMode(opener, UnixFileMode.UserRead | UnixFileMode.UserWrite | UnixFileMode.UserExecute);
+        string path = Environment.GetEnvironmentVariable("PATH")!;
+        Environment.SetEnvironmentVariable("PATH", dir + ":" + path);
+        try
+        {
+            new LocalProcessLinux(NullLogger<LocalProcessLinux>.Instance).OpenFile("/tmp/my report.pdf");
+            SpinWait.SpinUntil(() => File.Exists(args), TimeSpan.FromSeconds(10));
+            Assert.Equal("/tmp/my report.pdf\n", File.ReadAllText(args));
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("PATH", path);
+            Directory.Delete(dir, true);
+        }
     }
 
     [Fact]

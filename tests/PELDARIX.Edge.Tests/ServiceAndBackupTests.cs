@@ -7,6 +7,7 @@ using PELDARIX.Edge.ServiceManager;
 using PELDARIX.Edge.ServiceManager.Definitions.Enum;
 using PELDARIX.Edge.Update.Tools;
 using WELTERIX.Tools.CmdExec.DebianLinux;
+using WELTERIX.Tools.CmdExec.Definition;
 using WELTERIX.Tools.Serialization;
 using Xunit;
 
@@ -33,6 +34,10 @@ public class ServiceAndBackupTests : IClassFixture<StubStack>
         var manager = new LinuxServiceManager(NullLogger<LinuxServiceManager>.Instance, new CmdExecuteDebianLinux(NullLogger<CmdExecuteDebianLinux>.Instance));
         using var timeout = new CancellationTokenSource(TimeSpan.FromSeconds(30));
         Assert.Equal(ServiceStatus_Values.NOT_FOUND, await manager.GetStatus(unit, timeout.Token));
+        using (var failing = new CancellationTokenSource(TimeSpan.FromSeconds(15)))
+        {
+            await Assert.ThrowsAsync<InvalidOperationException>(() => manager.Start(unit, failing.Token));
+        }
         File.WriteAllText($"/lib/systemd/system/{unit}.service", "[Unit]\nDescription=test\n");
         try
         {
@@ -49,6 +54,20 @@ public class ServiceAndBackupTests : IClassFixture<StubStack>
         {
             File.Delete($"/lib/systemd/system/{unit}.service");
         }
+        var endsFailed = new LinuxServiceManager(NullLogger<LinuxServiceManager>.Instance, new ScriptedStatus("active (running)", "active (running)", "failed (Result: exit-code)"));
+        using var stopping = new CancellationTokenSource(TimeSpan.FromSeconds(10));
+        Assert.Equal(ServiceStatus_Values.RUNNING, await endsFailed.Stop(unit, stopping.Token));
+    }
+
+    /// <summary>
+    /// Answers systemctl status with the given Active states in turn, the last one from then on.
+    /// </summary>
+    private sealed class ScriptedStatus(params string[] states) : ICmdExecute
+    {
+        private readonly Queue<string> _States = new(states);
+
+        public Task<ProcessReturn> ExecuteCmd(string cmd) => Task.FromResult(new ProcessReturn(!cmd.StartsWith("systemctl status") ? ""
+            : $"     Active: {(_States.Count > 1 ? _States.Dequeue() : _States.Peek())} since Sun 2026-12-13 10:00:00 UTC; 0s ago\n", "", 0));
     }
 
     [Fact]
@@ -74,6 +93,23 @@ public class ServiceAndBackupTests : IClassFixture<StubStack>
         Assert.True(File.Exists(Path.Combine(folder, "sub", "settings.json")));
         Assert.False(File.Exists(Path.Combine(folder, "new-file")));
         await Assert.ThrowsAsync<Exception>(() => backup.Backup(ProductType_Values.EdgeWriter));
+    }
+
+    [Fact]
+    public async Task InstallFile_IsReadAgainAfterAFailedRead()
+    {
+        var at = new DateTime(2026, 5, 6, 7, 8, 9, DateTimeKind.Utc);
+        var installInfo = new InstallInfoService3(_Stack.Locations, new JsonSerializerNewtonsoft());
+        Assert.Empty(await installInfo.GetAllInstalled());
+        File.WriteAllText(_Stack.InstallFile, "{ \"InstallConfig\": ");
+        File.SetLastWriteTimeUtc(_Stack.InstallFile, at);
+        await Assert.ThrowsAnyAsync<Exception>(() => installInfo.GetAllInstalled());
+
+        var config = new InstallConfigWrapper();
+        config.InstallConfig.Installs.Add(new InstallDetail { Product = ProductType_Values.Edge, Folder = _Stack.Work, ServiceExe = "Edge" });
+        File.WriteAllText(_Stack.InstallFile, JsonConvert.SerializeObject(config));
+        File.SetLastWriteTimeUtc(_Stack.InstallFile, at);
+        Assert.Equal(ProductType_Values.Edge, (await installInfo.GetAllInstalled()).Single().Product);
     }
 
     [Fact]

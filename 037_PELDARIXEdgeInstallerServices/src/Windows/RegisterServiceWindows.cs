@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using System.Threading.Tasks;
 using WELTERIX.Tools.CmdExec.Definition;
@@ -29,8 +30,10 @@ public class RegisterServiceWindows : IRegisterService
         // The service must exist before description and failure can be set, so create runs first.
         var result = await _CmdExecuteWindows.ExecuteCmd(WindowsHelper.BuildServiceCreateCommand(parms));
         _Logger.LogInformation(result.ToString());
-        // Each step is logged as OK whatever the command returned; the only record of the actual
-        // outcome is the logged result.
+        // A failed create throws, but for 1073, a service that exists already, as on a second
+        // install. The description and failure steps are logged as OK whatever they returned; the
+        // only record of their outcome is the logged result.
+        if (result.ExitCode != 0 && result.ExitCode != 1073) throw new InvalidOperationException("Registering " + parms.Name + " failed: " + result);
         _Logger.LogInformation("Registered " + parms.Name + " OK");
         _Logger.LogInformation("Setting description for " + parms.Name + "...");
         result = await _CmdExecuteWindows.ExecuteCmd(WindowsHelper.BuildServiceDescriptionCommand(parms));

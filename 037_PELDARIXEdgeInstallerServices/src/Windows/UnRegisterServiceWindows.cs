@@ -1,3 +1,4 @@
+using System;
 using System.Threading;
 using System.Threading.Tasks;
 using WELTERIX.Tools.CmdExec.Definition;
@@ -27,10 +28,10 @@ public class UnRegisterServiceWindows : IUnRegisterService
         _Logger.LogInformation("Unregistering " + parm.Name + "...");
         var cmd = WindowsHelper.BuildServiceDeleteCommand(parm.Name);
         _Logger.LogInformation("Executing " + cmd);
-        // The result is logged but not checked, so the method logs success even when the delete
-        // fails.
+        // A failed delete throws, so the caller is told.
         var result = await _CmdExecuteExecute.ExecuteCmd(cmd);
         _Logger.LogInformation(result.ToString());
+        if (result.ExitCode != 0) throw new InvalidOperationException("Unregistering " + parm.Name + " failed: " + result);
         _Logger.LogInformation("Unregistered " + parm.Name + " OK");
     }
 }

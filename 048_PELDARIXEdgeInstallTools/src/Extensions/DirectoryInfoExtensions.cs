@@ -9,7 +9,7 @@ namespace PELDARIX.Edge.Install.Tools.Extensions
     {
         /// <summary>
         /// Deletes the folder's contents but keeps the folder itself; with removeSubFolders false,
-        /// only top-level files go.
+        /// only top-level files go. Cancelled, it throws, as entries may be left.
         /// </summary>
         public static async Task Clean(this DirectoryInfo directory, CancellationToken ct, Action<string> log, bool removeSubFolders = true)
         {
@@ -51,6 +51,8 @@ namespace PELDARIX.Edge.Install.Tools.Extensions
                     await Task.Delay(100, ct).ConfigureAwait(false);
                 }
             }
+            // Once cancelled, the clean throws, as this entry or later ones may be left.
+            ct.ThrowIfCancellationRequested();
         }
 
         private static async Task DeleteDir(this DirectoryInfo directory, Action<string> log, CancellationToken ct)
@@ -70,6 +72,8 @@ namespace PELDARIX.Edge.Install.Tools.Extensions
                     await Task.Delay(100, ct).ConfigureAwait(false);
                 }
             }
+            // Once cancelled, the clean throws, as this entry or later ones may be left.
+            ct.ThrowIfCancellationRequested();
         }
     }
 }

@@ -3,6 +3,7 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
+using System.Threading;
 
 namespace WELTERIX.Hostname
 {
@@ -11,18 +12,29 @@ namespace WELTERIX.Hostname
 		private ConcurrentDictionary<string, IPAddress> _Resolved = new ConcurrentDictionary<string, IPAddress>();
 		private ConcurrentDictionary<string, ClearResolvedReason> _Cleared = new ConcurrentDictionary<string, ClearResolvedReason>();
 		private ConcurrentDictionary<IPAddress, HashSet<string>> _Reverse = new ConcurrentDictionary<IPAddress, HashSet<string>>();
+		// The name sets in _Reverse are plain HashSets, so setting, clearing and reverse lookups
+		// each hold this lock for their whole run.
+		private readonly Lock _ReverseLock = new Lock();
 
 		public void SetResolved(DnsEndPoint dnsEndPoint, IPAddress address)
 		{
 			// Host names are lowercased so lookups ignore case; "Example.COM" and "example.com"
 			// share one entry.
 			string key = dnsEndPoint.Host.ToLowerInvariant();
+			using var reverseScope = _ReverseLock.EnterScope();
 			// Setting a resolution drops any earlier clear reason, so LastResolvedTo reports Ok
 			// rather than Fail.
 			_Cleared.TryRemove(key,out var _);
-			// Remove then add replaces the stored address; the reverse entry for a previous
-			// address is left in place.
-			_Resolved.TryRemove(key,out var _);
+			// Remove then add replaces the stored address; the host leaves the reverse entry of a
+			// previous address, which is dropped once it has no names left.
+			if (_Resolved.TryRemove(key, out var previous) && _Reverse.TryGetValue(previous, out var previousNames))
+			{
+				previousNames.Remove(key);
+				if (!previousNames.Any())
+				{
+					_Reverse.TryRemove(previous, out var _);
+				}
+			}
 			_Resolved.TryAdd(key, address);
 			if (!_Reverse.ContainsKey(address))
 			{
@@ -35,6 +47,7 @@ namespace WELTERIX.Hostname
 		public void ClearResolved(DnsEndPoint dnsEndPoint, ClearResolvedReason clearResolvedReason)
 		{
 			string key = dnsEndPoint.Host.ToLowerInvariant();
+			using var reverseScope = _ReverseLock.EnterScope();
 			// The reverse entry is pruned first, while the old address is still known.
 			if (_Resolved.TryGetValue(key,out var ip))
 			{
@@ -83,6 +96,7 @@ namespace WELTERIX.Hostname
 
 		public List<string> ReverseLookup(IPAddress address)
 		{
+			using var reverseScope = _ReverseLock.EnterScope();
 			if (_Reverse.TryGetValue(address, out var hostnames))
 			{
 				// A copy is returned so callers cannot change the stored set.

@@ -7,24 +7,25 @@ namespace PELDARIX.Edge.ServiceManager.Definitions;
 
 public static class ServiceMangerExtensions
 {
-    public static Task<ServiceStatus_Values> Start(this IServiceManager serviceManager, string serviceName, TimeSpan timeout, CancellationToken ct)
+    public static async Task<ServiceStatus_Values> Start(this IServiceManager serviceManager, string serviceName, TimeSpan timeout, CancellationToken ct)
     {
-        // The timer starts here, so the timeout counts from this call.
-        var ctsTimeSpan = new CancellationTokenSource(timeout);
+        // The timer starts here, so the timeout counts from this call. Both sources are disposed
+        // when the call ends, which frees the timer and the registration on the caller's token.
+        using var ctsTimeSpan = new CancellationTokenSource(timeout);
 
         // The linked token cancels when either the timeout elapses or the caller cancels, so the
         // call ends at whichever comes first.
-        var cancelAll = CancellationTokenSource.CreateLinkedTokenSource(ctsTimeSpan.Token, ct);
+        using var cancelAll = CancellationTokenSource.CreateLinkedTokenSource(ctsTimeSpan.Token, ct);
 
-        return serviceManager.Start(serviceName, cancelAll.Token);
+        return await serviceManager.Start(serviceName, cancelAll.Token).ConfigureAwait(false);
     }
 
-    public static Task<ServiceStatus_Values> Stop(this IServiceManager serviceManager, string serviceName, TimeSpan timeout, CancellationToken ct)
+    public static async Task<ServiceStatus_Values> Stop(this IServiceManager serviceManager, string serviceName, TimeSpan timeout, CancellationToken ct)
     {
-        var ctsTimeSpan = new CancellationTokenSource(timeout);
+        using var ctsTimeSpan = new CancellationTokenSource(timeout);
 
-        var cancelAll = CancellationTokenSource.CreateLinkedTokenSource(ctsTimeSpan.Token, ct);
+        using var cancelAll = CancellationTokenSource.CreateLinkedTokenSource(ctsTimeSpan.Token, ct);
 
-        return serviceManager.Stop(serviceName, cancelAll.Token);
+        return await serviceManager.Stop(serviceName, cancelAll.Token).ConfigureAwait(false);
     }
 }
