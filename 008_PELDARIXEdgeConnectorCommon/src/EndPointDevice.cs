@@ -59,9 +59,8 @@ namespace PELDARIX.Edge.Connector.Common
 
         public bool Equals(EndPointDevice other)
         {
-            // Addresses are compared through their compare-form string, while GetHashCode hashes
-            // the EndPoint object itself. Both must agree for endpoints that compare equal here,
-            // or hash-based lookups can miss.
+            // Addresses are compared through their compare-form string, which GetHashCode hashes
+            // too, so endpoints that compare equal here hash alike.
             return other != null &&
                    EqualityComparer<String>.Default.Equals(EndPoint.AsCompareAddress(), other.EndPoint.AsCompareAddress()) &&
                    EqualityComparer<SnmpProtocol>.Default.Equals(Protocol, other.Protocol) &&
@@ -72,7 +71,7 @@ namespace PELDARIX.Edge.Connector.Common
 
         public override int GetHashCode()
         {
-            return HashCode.Combine(EndPoint, Protocol, SnmpPacketTimeout, SnmpPingPacketTimeout, HttpSettings);
+            return HashCode.Combine(EndPoint.AsCompareAddress(), Protocol, SnmpPacketTimeout, SnmpPingPacketTimeout, HttpSettings);
         }
 
         public static bool operator ==(EndPointDevice? left, EndPointDevice? right)

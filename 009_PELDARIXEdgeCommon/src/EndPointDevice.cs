@@ -71,8 +71,8 @@ namespace PELDARIX.Edge.Common
 
         public override int GetHashCode()
         {
-            // Hashes the raw endpoint, while Equals compares the address compare form.
-            return HashCode.Combine(EndPoint, Protocol, SnmpPacketTimeout, SnmpPingPacketTimeout, HttpSettings);
+            // Hashes the address compare form that Equals compares, not the raw endpoint.
+            return HashCode.Combine(EndPoint.AsCompareAddress(), Protocol, SnmpPacketTimeout, SnmpPingPacketTimeout, HttpSettings);
         }
 
         public static bool operator ==(EndPointDevice? left, EndPointDevice? right)

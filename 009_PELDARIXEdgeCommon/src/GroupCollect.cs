@@ -22,7 +22,8 @@ namespace PELDARIX.Edge.Common
         }
 
         /// <summary>
-        /// Shared schedule that never fires; reading Period or Interval throws.
+        /// Shared schedule that never fires; reading Period throws, and Interval is zero, as a
+        /// one-shot schedule's is.
         /// </summary>
         static public ITriggerSchedule Never = new TriggerScheduleNever();
 
@@ -30,7 +31,7 @@ namespace PELDARIX.Edge.Common
         {
             public IPeriod Period => throw new NotSupportedException();
 
-            public TimeSpan Interval => throw new NotSupportedException();
+            public TimeSpan Interval => TimeSpan.Zero;
 
             public DateTime NextJob(DateTime lastJob)
             {
@@ -224,8 +225,7 @@ namespace PELDARIX.Edge.Common
             Boolean b0 = EqualityComparer<CollectGroupIdentityDetails>.Default.Equals(Identity, other.Identity);
             Boolean b1 = EqualityComparer<ITriggerDetails>.Default.Equals(Trigger, other.Trigger);
             Boolean b2 = EqualityComparer<IOnTriggerDetails>.Default.Equals(OnTrigger, other.OnTrigger);
-            // Schedules are compared only by Interval, so GroupCollect.Never would throw here;
-            // keep Never-scheduled groups out of equality and hashing.
+            // Schedules are compared only by Interval.
             Boolean b3 = DefaultSchedule.Interval == other.DefaultSchedule.Interval;
             return (b0 && b1 && b2 && b3);
         }

@@ -293,7 +293,7 @@ public class SnmpEndpointService_CollectWalk
       if (retry > param.maxRetry) {
         break;
       }
-      await Task.Delay(param.delayBetweenRetry(retry));
+      await Task.Delay(param.delayBetweenRetry(retry), ct);
     }
     await EventNotificationAndLog(
         param.EndPoint,

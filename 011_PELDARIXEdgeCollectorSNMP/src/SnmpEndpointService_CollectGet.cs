@@ -107,10 +107,10 @@ public class SnmpEndpointService_CollectGet : ISnmpEndpointService_CollectGet
 			var msg = FormattableStringFactory.Create( "Collect Get Oid:{0} Fail {1}", kvp.Key.ToDottedString(), kvp.Value.ToDebugString() );
 			await EventNotificationAndLog( param.EndPoint, msg, ct );
 		}
-		// Unexpected responses are formatted but neither logged nor enqueued.
 		foreach( var kvp in work.unexpecteds )
 		{
 			var msg = FormattableStringFactory.Create( "Collect Get Oid:{0} Unexpected {1}", kvp.Key.ToDottedString(), kvp.Value.ToDebugString() );
+			await EventNotificationAndLog( param.EndPoint, msg, ct );
 		}
 	}
 

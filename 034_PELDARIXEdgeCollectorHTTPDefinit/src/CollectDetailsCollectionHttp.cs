@@ -29,13 +29,19 @@ public sealed class CollectDetailsCollectionHttp : IEquatable<CollectDetailsColl
 
     public override bool Equals(object? obj) => Equals(obj as CollectDetailsCollectionHttp);
 
+    /// <summary>
+    /// Equal when both hold the same requests, in any order.
+    /// </summary>
     public bool Equals(CollectDetailsCollectionHttp? other) =>
         other is not null &&
-        EqualityComparer<HashSet<ICollectHttpRequest>>.Default.Equals(_Items, other._Items);
+        _Items.SetEquals(other._Items);
 
     public IEnumerator<ICollectHttpRequest> GetEnumerator() => _Items.GetEnumerator();
 
-    public override int GetHashCode() => HashCode.Combine(_Items);
+    /// <summary>
+    /// XOR of the requests' hashes, so the order of the set does not change it.
+    /// </summary>
+    public override int GetHashCode() => _Items.Aggregate(0, (hash, item) => hash ^ (item?.GetHashCode() ?? 0));
 
     /// <summary>
     /// Shows only the count, for example "CollectDetails: 3".

@@ -32,8 +32,7 @@ namespace PELDARIX.Edge.Collector.SNMP.ProtocolDef.ApiModel
         public string ContextName { get; set; } = string.Empty ;
         public AuthDetails_ApiModel Auth { get; set; } = new AuthDetails_ApiModel() ; 
         /// <summary>
-        /// Priv is declared nullable, yet ToModel calls Priv.ToModel() without a check, so a null
-        /// Priv throws there.
+        /// Nullable, as the schema allows; ToModel reads a null Priv as the default details.
         /// </summary>
         public PrivDetails_ApiModel ? Priv { get; set; } = new PrivDetails_ApiModel() ; 
 
@@ -41,7 +40,7 @@ namespace PELDARIX.Edge.Collector.SNMP.ProtocolDef.ApiModel
         {
             // Plain strings are wrapped in SnmpUser and SnmpContextName here; empty strings are
             // passed through as they are.
-            return new SnmpContextV3(new SnmpUser(User), new SnmpContextName(ContextName), Levels, Auth.ToModel(), Priv.ToModel());
+            return new SnmpContextV3(new SnmpUser(User), new SnmpContextName(ContextName), Levels, Auth.ToModel(), (Priv ?? new PrivDetails_ApiModel()).ToModel());
         }
 
         /// <summary>

@@ -62,7 +62,7 @@ namespace PELDARIX.Edge.Collector.SNMP.ProtocolDef.ApiModel
                 Version = value.VersionID,
                 Port = 161,
                 ProtocolID = ProtocolID_ApiModel.FromModel(value.ProtocolID),
-                V1V2 = value.VersionID == Zenririo.ProtocolVersion_Values.V1 ? V1V2Details_ApiModel.FromModel(value.ProtocolV1) : null,
+                V1V2 = value.VersionID == Zenririo.ProtocolVersion_Values.V1 || value.VersionID == Zenririo.ProtocolVersion_Values.V2 ? V1V2Details_ApiModel.FromModel(value.ProtocolV1) : null,
                 V3 = value.VersionID == Zenririo.ProtocolVersion_Values.V3 ? V3Details_ApiModel.FromModel(value.ProtocolV3) : null,
             };
         }

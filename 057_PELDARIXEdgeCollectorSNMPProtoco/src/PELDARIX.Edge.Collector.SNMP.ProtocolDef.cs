@@ -125,8 +125,7 @@ namespace PELDARIX.Edge.Collector.SNMP.ProtocolDef
         public override bool Equals(object obj) => obj is SnmpProtocol protocol && this.Equals(protocol);
         /// <summary>
         /// Equality and hashing use only ProtocolID, so two protocols with different communities or
-        /// contexts but the same ID count as equal, and a collection cache lookup treats them as
-        /// the same.
+        /// contexts but the same ID count as equal; a collection also compares their details.
         /// </summary>
         public bool Equals(SnmpProtocol other) => other != null ? this.ProtocolID.Equals(other.ProtocolID) : false;
         public override int GetHashCode() => HashCode.Combine(this.ProtocolID);
@@ -188,7 +187,8 @@ namespace PELDARIX.Edge.Collector.SNMP.ProtocolDef
         public override bool Equals(object obj) => this.Equals(obj as SnmpProtocolCollection);
         /// <summary>
         /// Order matters here: the same protocols in a different order are not equal, even though
-        /// the XOR hash below gives both orders the same value.
+        /// the XOR hash below gives both orders the same value. Each pair must match in its V1/V2
+        /// and V3 details too, so the cache never hands back a list with older credentials.
         /// </summary>
         public bool Equals(SnmpProtocolCollection other)
         {
@@ -200,7 +200,7 @@ namespace PELDARIX.Edge.Collector.SNMP.ProtocolDef
 
             for (int i = 0; i < _Items.Count; i++)
             {
-                if (!this[i].Equals(other[i]))
+                if (!this[i].Equals(other[i]) || !this[i].ProtocolV1.Equals(other[i].ProtocolV1) || !this[i].ProtocolV3.Equals(other[i].ProtocolV3))
                     return false;
             }
             return true;

@@ -56,6 +56,7 @@ public static class Endpoint_Extensions
     {
         IPEndPoint ipEndPoint => ipEndPoint.Address.ToString(),
         DnsEndPoint dnsEndPoint => dnsEndPoint.Host,
+        DnsResolvedEndPoint dnsResolvedEndPoint => dnsResolvedEndPoint.IPEndPoint.Address.ToString(),
         _ => string.Empty,
     };
 }

@@ -1,4 +1,5 @@
 using PELDARIX.Edge.Connector.Common.Result;
+using System;
 
 namespace PELDARIX.Edge.Connector.Common.Notification
 {
@@ -9,10 +10,9 @@ namespace PELDARIX.Edge.Connector.Common.Notification
 		{ }
 
 		/// <summary>
-		/// Uses the base hash while Equals compares by value, so equal instances need not hash
-		/// alike.
+		/// Hashes the endpoint result that Equals compares, so equal instances hash alike.
 		/// </summary>
-		public override int GetHashCode() { return base.GetHashCode(); }
+		public override int GetHashCode() { return HashCode.Combine(EndPointNotificationResult); }
 		public override bool Equals(object other)
 		{
 			// Only another offline notification can be equal, and only when the endpoint results

@@ -45,9 +45,10 @@ namespace PELDARIX.Edge.Connector.Common.Notification
             }
 
             // The notification types already match, so each case casts the other side to the same
-            // class and compares by that class's own equality.
+            // class and compares by that class's own equality; two empty notifications are equal.
             return Notification switch
             {
+                EndPointNotificationEmtpy _ => true,
                 CollectGroupChangedNotification_OLD n => n.Equals(other.Notification as CollectGroupChangedNotification_OLD),
                 CollectGroupNotChangedNotification_OLD n => n.Equals(other.Notification as CollectGroupNotChangedNotification_OLD),
                 EndPointOfflineNotification n => n.Equals(other.Notification as EndPointOfflineNotification),

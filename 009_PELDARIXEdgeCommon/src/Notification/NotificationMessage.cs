@@ -55,10 +55,10 @@ namespace PELDARIX.Edge.Common.Notification
                 return false;
             }
 
-            // Two Empty messages fall to the default arm and compare unequal, even the EMPTY
-            // sentinel with itself through Equals.
+            // The types already match, so two Empty messages are equal.
             return Notification switch
             {
+                EndPointNotificationEmtpy _ => true,
                 EndPointOfflineNotification off => off.Equals(other.Notification as EndPointOfflineNotification),
                 EndPointOnlineNotification on => on.Equals(other.Notification as EndPointOnlineNotification),
                 _ => false,

@@ -22,10 +22,10 @@ namespace PELDARIX.Edge.Connector.Common.ApiModel.Notification
         public int DatabaseID { get; set; }
 
         /// <summary>
-        /// Defaults to the shared EMPTY object; its default Encoding decides how an absent field is
-        /// decoded.
+        /// Defaults to an empty object of its own, so a deserializer filling it in place never
+        /// writes into the shared EMPTY; its default Encoding decides how an absent field is decoded.
         /// </summary>
-        public TransferObject_ApiModel EndpointHistoriesCompressed { get; set; } = TransferObject_ApiModel.EMPTY;
+        public TransferObject_ApiModel EndpointHistoriesCompressed { get; set; } = new TransferObject_ApiModel();
 
         /// <summary>
         /// Returns null when the histories cannot be decoded, so callers must check before use.

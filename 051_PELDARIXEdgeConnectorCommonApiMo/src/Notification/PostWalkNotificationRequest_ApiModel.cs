@@ -26,10 +26,10 @@ namespace PELDARIX.Edge.Connector.Common.ApiModel.Notification
         public WalkIdentifiers_ApiModel WalkIdentifiers { get; set; } = new WalkIdentifiers_ApiModel();
 
         /// <summary>
-        /// Defaults to the shared EMPTY object, which callers should not change because every
-        /// instance points to it.
+        /// Defaults to an empty object of its own, so a deserializer filling it in place never
+        /// writes into the shared EMPTY.
         /// </summary>
-        public TransferObject_ApiModel WalkResultCompressed { get; set; } = TransferObject_ApiModel.EMPTY;
+        public TransferObject_ApiModel WalkResultCompressed { get; set; } = new TransferObject_ApiModel();
 
         /// <summary>
         /// Returns null when the walk result cannot be decoded, instead of throwing.

@@ -62,12 +62,11 @@ namespace PELDARIX.Edge.Api.Definition
 
         public bool Equals(NetworkConnectionSetting other)
         {
-            // Mask is not part of this comparison. Two entries that differ only in Mask count as
-            // equal.
             return other != null &&
                    Name == other.Name &&
                    Description == other.Description &&
                    Address == other.Address &&
+                   Mask == other.Mask &&
                    AddressFamily == other.AddressFamily &&
                    PhysicalAddress == other.PhysicalAddress &&
                    Speed == other.Speed &&
@@ -77,8 +76,8 @@ namespace PELDARIX.Edge.Api.Definition
 
         public override int GetHashCode()
         {
-            // Hashes the same eight fields that Equals compares. HashCode.Combine takes at most
-            // eight values, so this call is at its limit.
+            // Hashes eight of the nine fields that Equals compares, all but Mask. HashCode.Combine
+            // takes at most eight values, so this call is at its limit.
             return HashCode.Combine(Name, Description, Address, AddressFamily, PhysicalAddress, Speed, NetworkInterfaceType, OperationalStatus);
         }
 
