@@ -83,7 +83,7 @@ namespace PELDARIX.Edge.ServiceManager
             var currentState = ServiceStatus_Values._NotDefined;
             while (!ct.IsCancellationRequested) {
                 currentState = await GetStatus(serviceName, ct).ConfigureAwait(false);
-                if (currentState == ServiceStatus_Values.RUNNING || !currentState.IsPending()) break;
+                if (!currentState.IsPending()) break;
 
                 await Task.Delay(TimeSpan.FromMilliseconds(_DelayInMs), ct).ConfigureAwait(false);
             }
