@@ -151,7 +151,7 @@ namespace PELDARIX.Edge.Common
         {
             // FullCollect If the base value is 0001/01/01 00:00:00
             if (now == DateTime.MinValue &&
-                (Identity).IsFullCollect)
+                Identity.IsFullCollect)
                 return true;
             else
                 return false;
@@ -161,7 +161,7 @@ namespace PELDARIX.Edge.Common
         {
             // ConditionalCollect If the base value is 0001/01/01 00:00:00
             if (now == DateTime.MinValue &&
-                (Identity).IsConditionalCollect)
+                Identity.IsConditionalCollect)
                 return true;
             else
                 return false;
@@ -184,7 +184,7 @@ namespace PELDARIX.Edge.Common
                 return DateTime.UtcNow.AddHours(1);
             }
 
-            return (DefaultSchedule).NextJob(lastJob);
+            return DefaultSchedule.NextJob(lastJob);
         }
 
         /// <summary>
@@ -194,7 +194,7 @@ namespace PELDARIX.Edge.Common
         public DateTime ForceCollect(DateTime now)
         {
             // Calculate next collection time
-            DateTime nextCollectTime = (DefaultSchedule).NextJob(now);
+            DateTime nextCollectTime = DefaultSchedule.NextJob(now);
             // When next collection time is MaxValue
             if (nextCollectTime == DateTime.MaxValue)
             {
@@ -222,12 +222,12 @@ namespace PELDARIX.Edge.Common
             if (other is null)
                 return false;
 
-            Boolean b0 = EqualityComparer<CollectGroupIdentityDetails>.Default.Equals(Identity, other.Identity);
-            Boolean b1 = EqualityComparer<ITriggerDetails>.Default.Equals(Trigger, other.Trigger);
-            Boolean b2 = EqualityComparer<IOnTriggerDetails>.Default.Equals(OnTrigger, other.OnTrigger);
+            Boolean id = EqualityComparer<CollectGroupIdentityDetails>.Default.Equals(Identity, other.Identity);
+            Boolean trigger = EqualityComparer<ITriggerDetails>.Default.Equals(Trigger, other.Trigger);
+            Boolean onTrigger = EqualityComparer<IOnTriggerDetails>.Default.Equals(OnTrigger, other.OnTrigger);
             // Schedules are compared only by Interval.
-            Boolean b3 = DefaultSchedule.Interval == other.DefaultSchedule.Interval;
-            return (b0 && b1 && b2 && b3);
+            Boolean time = DefaultSchedule.Interval == other.DefaultSchedule.Interval;
+            return id && trigger && onTrigger && time;
         }
 
         public override int GetHashCode()
