@@ -155,13 +155,13 @@ public class SnmpEndpointService_CollectWalk
     // Walks run one after another, in the order the OIDs are given. Each OID lands in exactly one
     // of the three dictionaries. A duplicate OID makes Add throw.
     foreach (var oid in oids) {
-      var p3 = new WELTERIX.Snmp.Definition.WalkParm(
+      var walkParm = new WELTERIX.Snmp.Definition.WalkParm(
           param.EndPoint,
           param.SnmpContext,
           oid,
           param.SendToOptionsWalk
       );
-      var walkResult = await _SnmpClient.GoWalk(p3, ct)
+      var walkResult = await _SnmpClient.GoWalk(walkParm, ct)
         .ConfigureAwait(false);
 
       switch (walkResult) {
@@ -201,9 +201,9 @@ public class SnmpEndpointService_CollectWalk
       }
     ).ToList();
     await Task.WhenAll(jobs.Select(p => p.t));
-    foreach(var jj in jobs) {
-      var oid = jj.oid;
-      var t = jj.t.Result;
+    foreach(var job in jobs) {
+      var oid = job.oid;
+      var t = job.t.Result;
       switch (t) {
         case Ok ok:
           work.oks.Add(oid, ok);
