@@ -48,7 +48,7 @@ namespace PELDARIX.Edge.Installer.Location.Default
             {
                 if (!RuntimeInformation.IsOSPlatform(OSPlatform.Windows))
                 {
-                    return @Path.Combine("/usr", "bin");
+                    return Path.Combine("/usr", "bin");
                 }
                 else if (_BuildInfo.BuildRID == BuildRID_Values.win_x64)
                 {
@@ -142,14 +142,14 @@ namespace PELDARIX.Edge.Installer.Location.Default
         /// </summary>
         public void SaveServiceDetails(ProductType_Values productType_Values, BuildRID_Values buildRID)
         {
-            VersionService VersionService = new VersionService();
+            VersionService versionService = new VersionService();
             var newInstallDetail = new InstallDetail
             {
                 Product = productType_Values,
-                Folder = Path.GetDirectoryName(VersionService.EntryAssembly.Location),
-                ServiceExe = Path.GetFileName(VersionService.EntryAssembly.Location),
-                ServiceName = ((IEdgeOEM)this).ServiceName(productType_Values),
-                Version = VersionService.AssemblyVersion,
+                Folder = Path.GetDirectoryName(versionService.EntryAssembly.Location),
+                ServiceExe = Path.GetFileName(versionService.EntryAssembly.Location),
+                ServiceName = this.ServiceName(productType_Values),
+                Version = versionService.AssemblyVersion,
                 BuildRID = EnumHelper.GetAttribute<PELDARIX.Common.Enums.BuildRID_ValueTools.BuildRID_ValuesAttribute>(buildRID).RID,
                 Oem = OemID,
             };
@@ -164,16 +164,16 @@ namespace PELDARIX.Edge.Installer.Location.Default
         {
             // A missing file and a file that deserializes to null (for example empty content) both
             // fall back to a fresh wrapper. Invalid JSON still throws.
-            InstallConfigWrapper InstallConfigFile = File.Exists(STORAGE_INSTALL_FILE) ? JsonConvert.DeserializeObject<InstallConfigWrapper>(File.ReadAllText(STORAGE_INSTALL_FILE)) : new InstallConfigWrapper();
+            InstallConfigWrapper installConfigFile = File.Exists(STORAGE_INSTALL_FILE) ? JsonConvert.DeserializeObject<InstallConfigWrapper>(File.ReadAllText(STORAGE_INSTALL_FILE)) : new InstallConfigWrapper();
 
-            if (InstallConfigFile == null)
+            if (installConfigFile == null)
             {
-                InstallConfigFile = new InstallConfigWrapper();
+                installConfigFile = new InstallConfigWrapper();
             }
 
             // At most one entry per product is used; if duplicates exist only the first is
             // updated.
-            var installDetail = InstallConfigFile.InstallConfig.Installs.FirstOrDefault(p => p.Product == productType);
+            var installDetail = installConfigFile.InstallConfig.Installs.FirstOrDefault(p => p.Product == productType);
 
             if (installDetail == null)
             {
@@ -181,7 +181,7 @@ namespace PELDARIX.Edge.Installer.Location.Default
                 {
                     Product = productType,
                 };
-                InstallConfigFile.InstallConfig.Installs.Add(installDetail);
+                installConfigFile.InstallConfig.Installs.Add(installDetail);
             }
 
             // The file is only rewritten when something changed, so repeated starts with the same
@@ -189,7 +189,7 @@ namespace PELDARIX.Edge.Installer.Location.Default
             if (installDetail.NeedsUpdate(newInstallDetail))
             {
                 installDetail.Update(newInstallDetail);
-                File.WriteAllText(STORAGE_INSTALL_FILE, JsonConvert.SerializeObject(InstallConfigFile, Formatting.Indented));
+                File.WriteAllText(STORAGE_INSTALL_FILE, JsonConvert.SerializeObject(installConfigFile, Formatting.Indented));
             }
         }
 
@@ -200,12 +200,12 @@ namespace PELDARIX.Edge.Installer.Location.Default
         /// </summary>
         public void InitInstallFolders(string path)
         {
-            InstallFolders _InstallFolders = new InstallFolders(this, path);
-            Directory.CreateDirectory(_InstallFolders.InstallAppFolder);
-            Directory.CreateDirectory(_InstallFolders.InstallUpdateFolder);
-            Directory.CreateDirectory(_InstallFolders.InstallInstallerFolder);
-            Directory.CreateDirectory(_InstallFolders.InstallAppUiFolder);
-            Directory.CreateDirectory(_InstallFolders.InstallAppWriterFolder);
+            InstallFolders installFolders = new InstallFolders(this, path);
+            Directory.CreateDirectory(installFolders.InstallAppFolder);
+            Directory.CreateDirectory(installFolders.InstallUpdateFolder);
+            Directory.CreateDirectory(installFolders.InstallInstallerFolder);
+            Directory.CreateDirectory(installFolders.InstallAppUiFolder);
+            Directory.CreateDirectory(installFolders.InstallAppWriterFolder);
             InitStorage();
         }
 
@@ -232,14 +232,14 @@ namespace PELDARIX.Edge.Installer.Location.Default
 
         private InstallConfigWrapper GetInstallConfigFile()
         {
-            InstallConfigWrapper InstallConfigFile = File.Exists(STORAGE_INSTALL_FILE) ? JsonConvert.DeserializeObject<InstallConfigWrapper>(File.ReadAllText(STORAGE_INSTALL_FILE)) : new InstallConfigWrapper();
+            InstallConfigWrapper installConfigFile = File.Exists(STORAGE_INSTALL_FILE) ? JsonConvert.DeserializeObject<InstallConfigWrapper>(File.ReadAllText(STORAGE_INSTALL_FILE)) : new InstallConfigWrapper();
 
-            if (InstallConfigFile == null)
+            if (installConfigFile == null)
             {
-                InstallConfigFile = new InstallConfigWrapper();
+                installConfigFile = new InstallConfigWrapper();
             }
 
-            return InstallConfigFile;
+            return installConfigFile;
         }
 
         /// <summary>
@@ -248,10 +248,10 @@ namespace PELDARIX.Edge.Installer.Location.Default
         /// </summary>
         public void SaveInstallKey(string installKey)
         {
-            var InstallConfigFile = GetInstallConfigFile();
+            var installConfigFile = GetInstallConfigFile();
 
-            InstallConfigFile.InstallConfig.ApiClient.SignIn.InstallKey = installKey;
-            File.WriteAllText(STORAGE_INSTALL_FILE, JsonConvert.SerializeObject(InstallConfigFile, Formatting.Indented));
+            installConfigFile.InstallConfig.ApiClient.SignIn.InstallKey = installKey;
+            File.WriteAllText(STORAGE_INSTALL_FILE, JsonConvert.SerializeObject(installConfigFile, Formatting.Indented));
         }
 
         /// <summary>
