@@ -31,7 +31,7 @@ namespace PELDARIX.Edge.Api.Definition.ApiModel
             {
                 DcaIdentifiers = DcaIdentifiers_ApiModel.FromModel(value.DcaIdentifiers),
                 SystemInfo = SystemInfo_ApiModel.FromModel(value.SystemInfo),
-                ProductVersions = value.ProductVersions.Select(p => (ProductVersionInfo_ApiModel.FromModel(p))).ToList()
+                ProductVersions = value.ProductVersions.Select(p => ProductVersionInfo_ApiModel.FromModel(p)).ToList()
             };
         }
     }
