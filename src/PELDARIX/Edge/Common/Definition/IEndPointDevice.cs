@@ -27,7 +27,7 @@ namespace PELDARIX.Edge.Common.Definition
             {
                 DnsEndPoint dnsEndPoint           => dnsEndPoint.Host,
                 IPEndPoint ipEndPoint             => ipEndPoint.Address.ToString(),
-                DnsResolvedEndPoint dnsEndPoint2  => $"{dnsEndPoint2.DnsHostname}/{dnsEndPoint2.IPEndPoint.Address}",
+                DnsResolvedEndPoint dnsResolved   => $"{dnsResolved.DnsHostname}/{dnsResolved.IPEndPoint.Address}",
                 _                                 => EndPoint.ToString()
             };
 
