@@ -36,7 +36,7 @@ namespace PELDARIX.Edge.Installer.Unregsiter
 				_Logger.LogInformation("Verifying credentials...");
 				// The identifiers are read fresh on each call rather than taken from
 				// apiSignInConfig, which supplies only the instance id for the first log line.
-				var dca_identifiers = await _DcaIdentifiers.Get(ct).ConfigureAwait(false);
+				var dcaIdentifiers = await _DcaIdentifiers.Get(ct).ConfigureAwait(false);
 				_Logger.LogInformation("Credentials confirmed");
 					
 				_Logger.LogInformation("Unregistering...");
@@ -44,7 +44,7 @@ namespace PELDARIX.Edge.Installer.Unregsiter
 				// request.
 				await _Client.Unregsiter(new PostUnregsiterRequest_ApiModel
 				{
-					DcaIdentifiers = DcaIdentifiers_ApiModel.FromModel(dca_identifiers)
+					DcaIdentifiers = DcaIdentifiers_ApiModel.FromModel(dcaIdentifiers)
 				}, ct);
 				_Logger.LogInformation("Unregister completed ok");
 			}
