@@ -27,10 +27,10 @@ namespace PELDARIX.Edge.Status.Definition
                 var statusID = new StatusID(Guid.NewGuid());
                 // Formatting happens inside the locked action, so a format string that does not
                 // match args throws from Execute and nothing is added.
-                var message2 = string.Format(message, args);
+                var formattedMessage = string.Format(message, args);
                 // The time is read under the lock. Statuses added to one batcher therefore carry
                 // non-decreasing times if the clock never goes back.
-                var edgeStatus = new EdgeStatus(statusID, _Clock.Now, message2);
+                var edgeStatus = new EdgeStatus(statusID, _Clock.Now, formattedMessage);
                 batcher.AddStatus(edgeStatus);
             });
         }
