@@ -10,8 +10,8 @@ namespace PELDARIX.Edge.Installer.Services;
 /// </summary>
 public class ServiceUnRegistrationService : IServiceUnRegistrationService
 {
-    private readonly IUnRegisterService _UnRegsiterService;
-    public ServiceUnRegistrationService(IUnRegisterService unRegsiterService) => _UnRegsiterService = unRegsiterService;
+    private readonly IUnRegisterService _UnRegisterService;
+    public ServiceUnRegistrationService(IUnRegisterService unRegisterService) => _UnRegisterService = unRegisterService;
 
-    public Task UnregisterService(ServiceParm parm, CancellationToken ct) => _UnRegsiterService.UnRegister(parm, ct);
+    public Task UnregisterService(ServiceParm parm, CancellationToken ct) => _UnRegisterService.UnRegister(parm, ct);
 }

@@ -14,12 +14,12 @@ namespace PELDARIX.Edge.Installer.Services.Windows;
 public class UnRegisterServiceWindows : IUnRegisterService
 {
     private readonly ILogger<UnRegisterServiceWindows> _Logger;
-    private readonly ICmdExecute _CmdExecuteExecute;
+    private readonly ICmdExecute _CmdExecuteWindows;
 
     public UnRegisterServiceWindows(ILogger<UnRegisterServiceWindows> logger, ICmdExecute cmdExecuteWindows)
     {
         _Logger = logger;
-        _CmdExecuteExecute = cmdExecuteWindows;
+        _CmdExecuteWindows = cmdExecuteWindows;
     }
 
 
@@ -29,7 +29,7 @@ public class UnRegisterServiceWindows : IUnRegisterService
         var cmd = WindowsHelper.BuildServiceDeleteCommand(parm.Name);
         _Logger.LogInformation("Executing " + cmd);
         // A failed delete throws, so the caller is told.
-        var result = await _CmdExecuteExecute.ExecuteCmd(cmd);
+        var result = await _CmdExecuteWindows.ExecuteCmd(cmd);
         _Logger.LogInformation(result.ToString());
         if (result.ExitCode != 0) throw new InvalidOperationException("Unregistering " + parm.Name + " failed: " + result);
         _Logger.LogInformation("Unregistered " + parm.Name + " OK");
