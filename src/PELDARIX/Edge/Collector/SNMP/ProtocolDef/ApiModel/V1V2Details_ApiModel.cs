@@ -1,5 +1,4 @@
 using Zenririo = WELTERIX.Snmp.Definition;
-using Zenririo2 = WELTERIX.Snmp.Definition;
 
 namespace PELDARIX.Edge.Collector.SNMP.ProtocolDef.ApiModel
 {
@@ -27,13 +26,13 @@ namespace PELDARIX.Edge.Collector.SNMP.ProtocolDef.ApiModel
         public string ReadCommunity { get; set; } = "public";
         public string WriteCommunity { get; set; } = "public";
 
-        public Zenririo2.SnmpProtocolV1 ToModel()
+        public Zenririo.SnmpProtocolV1 ToModel()
         {
             // Both strings are wrapped as SnmpCommunity values before building the V1 domain
             // model.
-            return Zenririo2.SnmpProtocolV1.Create(new Zenririo.SnmpCommunity(ReadCommunity), new Zenririo.SnmpCommunity(WriteCommunity));
+            return Zenririo.SnmpProtocolV1.Create(new Zenririo.SnmpCommunity(ReadCommunity), new Zenririo.SnmpCommunity(WriteCommunity));
         }
-        public static V1V2Details_ApiModel FromModel(Zenririo2.SnmpProtocolV1 value)
+        public static V1V2Details_ApiModel FromModel(Zenririo.SnmpProtocolV1 value)
         {
             return new V1V2Details_ApiModel()
             {
