@@ -13,10 +13,10 @@ namespace PELDARIX.Edge.Update.Tools
         private FileStream? _FS = null;
         private readonly string _LockFile;
 
-        public UpdateLock(ILogger<UpdateLock> logger, IInstallLocations installConfiguration)
+        public UpdateLock(ILogger<UpdateLock> logger, IInstallLocations installLocations)
         {
             _Logger = logger;
-            _InstallLocations = installConfiguration;
+            _InstallLocations = installLocations;
             _LockFile = Path.Combine(_InstallLocations.STORAGE_UPDATE_FOLDER, "update.lck");
         }
 
