@@ -23,12 +23,12 @@ namespace PELDARIX.Edge.Install.Tools
         private readonly IInstallLocations _InstallLocations;
         private readonly ITimeProvider _Clock;
 
-        public FileBackupService(ILogger<FileBackupService> logger, IAssemblyVersionService assemblyVersionService, IInstallInfoService installInfoService, IInstallLocations installConfiguration, ITimeProvider clock)
+        public FileBackupService(ILogger<FileBackupService> logger, IAssemblyVersionService assemblyVersionService, IInstallInfoService installInfoService, IInstallLocations installLocations, ITimeProvider clock)
         {
             _Logger = logger;
             _AssemblyVersionService = assemblyVersionService;
             _InstallInfoService = installInfoService;
-            _InstallLocations = installConfiguration;
+            _InstallLocations = installLocations;
             _Clock = clock;
         }
 

@@ -18,11 +18,11 @@ namespace PELDARIX.Edge.Install.Tools
         private readonly IUpdateApiClient _GetDownloadVersionClient;
         private readonly IInstallLocations _InstallLocations;
 
-        public FileDownloadService(ILogger<FileDownloadService> logger, IUpdateApiClient getDownloadVersionClient, IInstallLocations installConfiguration)
+        public FileDownloadService(ILogger<FileDownloadService> logger, IUpdateApiClient getDownloadVersionClient, IInstallLocations installLocations)
         {
             _Logger = logger;
             _GetDownloadVersionClient = getDownloadVersionClient;
-            _InstallLocations = installConfiguration;
+            _InstallLocations = installLocations;
         }
 
         public async Task<string> DownloadFile(Guid dcaGuid, Guid downloadGuid, CancellationToken ct)

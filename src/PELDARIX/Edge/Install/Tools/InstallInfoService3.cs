@@ -55,7 +55,7 @@ namespace PELDARIX.Edge.Install.Tools
         {
             var fileLastWrite = GetLastWrite(fileName);
             // The unlocked fast path skips the reload when the timestamp is unchanged.
-            if (_LastWrite.HasValue && ((_LastWrite == fileLastWrite)))
+            if (_LastWrite.HasValue && _LastWrite == fileLastWrite)
             {
                 return;
             }
