@@ -16,9 +16,8 @@ namespace PELDARIX.Common
         public Account_Values Value { get; }
         public override bool Equals(object obj)
         {
-            if (obj is AccountID)
+            if (obj is AccountID c)
             {
-                var c = (AccountID)obj;
                 return Equals(c);
             }
             return false;

@@ -22,9 +22,8 @@ namespace PELDARIX.Common
         public DatabaseID DatabaseID { get; }
         public override bool Equals(object obj)
         {
-            if (obj is AccountReference)
+            if (obj is AccountReference c)
             {
-                var c = (AccountReference)obj;
                 return Equals(c);
             }
             return false;

@@ -16,9 +16,8 @@ namespace PELDARIX.Common
         public Counter_Values Value { get; }
         public override bool Equals(object obj)
         {
-            if (obj is CounterID)
+            if (obj is CounterID c)
             {
-                var c = (CounterID)obj;
                 return Equals(c);
             }
             return false;

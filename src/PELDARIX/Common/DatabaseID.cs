@@ -15,9 +15,8 @@ namespace PELDARIX.Common
         public Database_Values Value { get; }
         public override bool Equals(object obj)
         {
-            if (obj is DatabaseID)
+            if (obj is DatabaseID c)
             {
-                var c = (DatabaseID)obj;
                 return Equals(c);
             }
             return false;

@@ -13,9 +13,8 @@ namespace PELDARIX.Common
         public DatabaseID DatabaseID { get; }
         public override bool Equals(object obj)
         {
-            if (obj is DatabaseReference)
+            if (obj is DatabaseReference c)
             {
-                var c = (DatabaseReference)obj;
                 return Equals(c);
             }
             return false;

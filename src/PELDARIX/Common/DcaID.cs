@@ -15,9 +15,8 @@ namespace PELDARIX.Common
         public Guid Value { get; }
         public override bool Equals(object obj)
         {
-            if (obj is DcaID)
+            if (obj is DcaID c)
             {
-                var c = (DcaID)obj;
                 return Equals(c);
             }
             return false;

@@ -29,9 +29,8 @@ public readonly struct DcaIdentifiers : IEquatable<DcaIdentifiers>
 
     public override bool Equals(object obj)
     {
-        if (obj is DcaIdentifiers)
+        if (obj is DcaIdentifiers c)
         {
-            var c = (DcaIdentifiers)obj;
             return Equals(c);
         }
         return false;

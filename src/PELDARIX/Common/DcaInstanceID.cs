@@ -15,9 +15,8 @@ namespace PELDARIX.Common
         public Guid Value { get; }
         public override bool Equals(object obj)
         {
-            if (obj is DcaInstanceID)
+            if (obj is DcaInstanceID c)
             {
-                var c = (DcaInstanceID)obj;
                 return Equals(c);
             }
             return false;

@@ -18,9 +18,8 @@ namespace PELDARIX.Common
         public DcaID DcaID { get; }
         public override bool Equals(object obj)
         {
-            if (obj is DcaReference)
+            if (obj is DcaReference c)
             {
-                var c = (DcaReference)obj;
                 return Equals(c);
             }
             return false;

@@ -16,9 +16,8 @@ namespace PELDARIX.Common
         public Device_Values Value { get; }
         public override bool Equals(object obj)
         {
-            if (obj is DeviceID)
+            if (obj is DeviceID c)
             {
-                var c = (DeviceID)obj;
                 return Equals(c);
             }
             return false;

@@ -16,9 +16,8 @@ namespace PELDARIX.Common
         public DeviceID DeviceID { get; }
         public override bool Equals(object obj)
         {
-            if (obj is DeviceReference)
+            if (obj is DeviceReference c)
             {
-                var c = (DeviceReference)obj;
                 return Equals(c);
             }
             return false;

@@ -116,29 +116,29 @@ namespace PELDARIX.Common
 
             // Control characters are removed everywhere before trimming, so "AB12\0\0" cleans to
             // "AB12".
-            string _value = new string(serial.Where(p => !TrimChar(p)).ToArray());
+            string cleaned = new string(serial.Where(p => !TrimChar(p)).ToArray());
             // Trimming happens after control removal; whitespace left in the middle then fails the
             // character check.
-            _value = _value.Trim();
+            cleaned = cleaned.Trim();
 
-            if (_value.Any(p => !ValidSerialChar(p)))
+            if (cleaned.Any(p => !ValidSerialChar(p)))
             {
                 // value contains characters that are not allowed
                 return new Invalid(serial);
             }
 
             // Example: " 1234\0" cleans to "1234", 4 characters, and is Invalid.
-            if (_value.Length < _MinLength)
+            if (cleaned.Length < _MinLength)
             {
                 return new Invalid(serial);
             }
-            if (_value.Length > _MaxLength)
+            if (cleaned.Length > _MaxLength)
             {
                 return new Invalid(serial);
             }
 
             // Valid stores the cleaned text, so equality compares cleaned serials.
-            return new Valid(_value);
+            return new Valid(cleaned);
         }
 
         /// <summary>

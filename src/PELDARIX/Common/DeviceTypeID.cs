@@ -16,9 +16,8 @@ namespace PELDARIX.Common
         public DeviceType_Values Value { get; }
         public override bool Equals(object obj)
         {
-            if (obj is DeviceTypeID)
+            if (obj is DeviceTypeID c)
             {
-                var c = (DeviceTypeID)obj;
                 return Equals(c);
             }
             return false;

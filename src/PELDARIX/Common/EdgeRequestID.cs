@@ -14,9 +14,8 @@ namespace PELDARIX.Common
         public Guid Value { get; }
         public override bool Equals(object obj)
         {
-            if (obj is EdgeRequestID)
+            if (obj is EdgeRequestID c)
             {
-                var c = (EdgeRequestID)obj;
                 return Equals(c);
             }
             return false;

@@ -17,9 +17,8 @@ namespace PELDARIX.Common
         
         public override bool Equals(object obj)
         {
-            if (obj is IndexID)
+            if (obj is IndexID c)
             { 
-                var c = (IndexID)obj;
                 return Equals(c);
             }
 

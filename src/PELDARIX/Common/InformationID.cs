@@ -16,9 +16,8 @@ namespace PELDARIX.Common
         public Information_Values Value { get; }
         public override bool Equals(object obj)
         {
-            if (obj is InformationID)
+            if (obj is InformationID c)
             { 
-                var c = (InformationID)obj;
                 return Equals(c);
             }
             return false;
