@@ -136,10 +136,10 @@ public static class Extensions
         // response.
         services.AddSingleton((sp) =>
         {
-            IClientFactory<LoginClient.Definition.ILoginClient> LoginClient = sp.GetRequiredService<IClientFactory<LoginClient.Definition.ILoginClient>>();
-            IAuthenticationFailedService AuthenticationFailedService = sp.GetRequiredService<IAuthenticationFailedService>();
+            IClientFactory<LoginClient.Definition.ILoginClient> loginClient = sp.GetRequiredService<IClientFactory<LoginClient.Definition.ILoginClient>>();
+            IAuthenticationFailedService authenticationFailedService = sp.GetRequiredService<IAuthenticationFailedService>();
 
-            return new GetTokenService(LoginClient, sp.GetRequiredService<IOptionsMonitor<ApiClientConfig>>(), sp.GetRequiredService<PELDARIX.Edge.Install.Version.Definitions.IVersionService>(), AuthenticationFailedService);
+            return new GetTokenService(loginClient, sp.GetRequiredService<IOptionsMonitor<ApiClientConfig>>(), sp.GetRequiredService<PELDARIX.Edge.Install.Version.Definitions.IVersionService>(), authenticationFailedService);
         });
 
 

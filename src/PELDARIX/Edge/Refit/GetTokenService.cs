@@ -53,8 +53,7 @@ public class GetTokenService : IGetTokenService, ICurrentDcaIdentifiers
                 InstallKey = _ApiClientConfig.CurrentValue.SignIn.InstallKey,
                 Version = _VersionService.ProductVersionAsString,
             };
-            PostTokenResponse authenticationResponse = await _LoginClient.Create().GetToken(request, ct).ConfigureAwait(false);
-            return authenticationResponse;
+            return await _LoginClient.Create().GetToken(request, ct).ConfigureAwait(false);
         }
         catch (ApiException ex) when (ex.StatusCode == HttpStatusCode.Unauthorized)
         {
@@ -75,9 +74,7 @@ public class GetTokenService : IGetTokenService, ICurrentDcaIdentifiers
                 {
                     if (!HasValidToken())
                     {
-                        PostTokenResponse? r = await GetAuthenticationResponse(c).ConfigureAwait(false);
-
-                        _LastResponse = r;
+                        _LastResponse = await GetAuthenticationResponse(c).ConfigureAwait(false);
                     }
 
                    
@@ -108,8 +105,6 @@ public class GetTokenService : IGetTokenService, ICurrentDcaIdentifiers
         var dcaInstanceID = new DcaInstanceID(_ApiClientConfig.CurrentValue.SignIn.DcaInstanceID);
         var accountID = new AccountID((Account_Values)_LastResponse.AccountID);
         var databaseID = new DatabaseID((Database_Values)_LastResponse.DatabaseID);
-        var result = new DcaIdentifiers(dcaInstanceID, accountID, databaseID);
-
-        return result;
+        return new DcaIdentifiers(dcaInstanceID, accountID, databaseID);
     }
 }
