@@ -85,6 +85,6 @@ public class CollectDetails_ApiModel
     /// </summary>
     public static CollectDetails_ApiModel SubTree(string oid)
     {
-        return new CollectDetails_ApiModel { Oid = new Oid_ApiModel { Value = oid }, Kind = CollectKind_Values.Walk };
+        return new CollectDetails_ApiModel { Oid = new Oid_ApiModel { Value = oid }, Kind = CollectKind_Values.SubTree };
     }
 }

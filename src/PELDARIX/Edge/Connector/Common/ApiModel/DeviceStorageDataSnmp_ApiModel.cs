@@ -23,21 +23,21 @@ public class DeviceStorageDataSnmp_ApiModel
     public static DeviceStorageDataSnmp_ApiModel FromModel(IDeviceStorageDataSnmp snmp)
     {
         // The Select calls are deferred; they run when ToList is called in the initializer.
-        var s0 = snmp.SnmpStorage.Select(p => PduTagSingleWithDate_ApiModel.FromModel(p));
-        var s1 = snmp.OidGroupLastSend.Select(p => GroupLastSendData_ApiModel.FromModel(p));
+        var storage = snmp.SnmpStorage.Select(p => PduTagSingleWithDate_ApiModel.FromModel(p));
+        var lastSend = snmp.OidGroupLastSend.Select(p => GroupLastSendData_ApiModel.FromModel(p));
         return new DeviceStorageDataSnmp_ApiModel
         {
-            Storage = new PduTagSingleWithDateCollection_ApiModel { PduTagSingleWithDates = s0.ToList() },
-            OidGroupLastSend = s1.ToList()
+            Storage = new PduTagSingleWithDateCollection_ApiModel { PduTagSingleWithDates = storage.ToList() },
+            OidGroupLastSend = lastSend.ToList()
         };
     }
 
     public IDeviceStorageDataSnmp ToModel()
     {
-        var s0 = Storage.PduTagSingleWithDates.Select(p => p.ToModel());
-        var s1 = OidGroupLastSend.Select(p => p.ToModel());
+        var storage = Storage.PduTagSingleWithDates.Select(p => p.ToModel());
+        var lastSend = OidGroupLastSend.Select(p => p.ToModel());
         // Both sequences go into hash sets, so duplicate tags or group entries from the wire
         // collapse into one.
-        return new DeviceStorageDataSnmp(new HashSetCollection<PduTagSingleWithDate>(s0), new HashSetCollection<CollectGroupLastSendData>(s1));
+        return new DeviceStorageDataSnmp(new HashSetCollection<PduTagSingleWithDate>(storage), new HashSetCollection<CollectGroupLastSendData>(lastSend));
     }
 }

@@ -24,10 +24,10 @@ namespace PELDARIX.Edge.Connector.Common.ApiModel
     /// </summary>
     public static EndPointAddress_ApiModel Address(this EndPoint ep)
     {
-      if (ep is IPEndPoint)
-        return new EndPointAddress_ApiModel { Value = ((IPEndPoint)ep).Address.ToString() };
-      if (ep is DnsEndPoint)
-        return new EndPointAddress_ApiModel { Value = ((DnsEndPoint)ep).Host };
+      if (ep is IPEndPoint ip)
+        return new EndPointAddress_ApiModel { Value = ip.Address.ToString() };
+      if (ep is DnsEndPoint dns)
+        return new EndPointAddress_ApiModel { Value = dns.Host };
 
       return new EndPointAddress_ApiModel { Value = string.Empty };
     }
@@ -59,19 +59,17 @@ namespace PELDARIX.Edge.Connector.Common.ApiModel
     /// </summary>
     public static EndPointAddress_ApiModel FromModel(EndPoint value)
     {
-      if (value is IPEndPoint)
-        return new EndPointAddress_ApiModel { Value = ((IPEndPoint)value).Address.ToString() };
+      if (value is IPEndPoint ip)
+        return new EndPointAddress_ApiModel { Value = ip.Address.ToString() };
 
-      if (value is DnsEndPoint)
+      if (value is DnsEndPoint dns)
       {
-        var mepr = value as DnsEndPoint;
-        return new EndPointAddress_ApiModel { Value = mepr.Host, DnsValue = mepr.Host };
+        return new EndPointAddress_ApiModel { Value = dns.Host, DnsValue = dns.Host };
       }
 
-      if (value is DnsResolvedEndPoint)
+      if (value is DnsResolvedEndPoint resolved)
       {
-        var mepr = value as DnsResolvedEndPoint;
-        return new EndPointAddress_ApiModel { Value = mepr.IPEndPoint.Address.ToString(), DnsValue = mepr.DnsHostname };
+        return new EndPointAddress_ApiModel { Value = resolved.IPEndPoint.Address.ToString(), DnsValue = resolved.DnsHostname };
       }
 
       return new EndPointAddress_ApiModel { Value = string.Empty };

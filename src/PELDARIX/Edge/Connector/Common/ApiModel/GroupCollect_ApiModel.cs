@@ -143,9 +143,9 @@ namespace PELDARIX.Edge.Connector.Common.ApiModel
     /// </summary>
     private IEnumerable<ICollectDetails> GetCollectDetails()
     {
-      foreach (var l in HashSetCollection<ICollectDetails>.Create(G?.Select(p => (ICollectDetails)new CollectSnmpRequest(Oid_ApiModel.FromCompactStr(p), CollectKind_Values.RetrieveTraps)).ToList()))
+      foreach (var l in HashSetCollection<ICollectDetails>.Create(G?.Select(p => (ICollectDetails)new CollectSnmpRequest(Oid_ApiModel.FromCompactStr(p), CollectKind_Values.Get)).ToList()))
         yield return l;
-      foreach (var l in HashSetCollection<ICollectDetails>.Create(W?.Select(p => (ICollectDetails)new CollectSnmpRequest(Oid_ApiModel.FromCompactStr(p), CollectKind_Values.WalkTraps)).ToList()))
+      foreach (var l in HashSetCollection<ICollectDetails>.Create(W?.Select(p => (ICollectDetails)new CollectSnmpRequest(Oid_ApiModel.FromCompactStr(p), CollectKind_Values.SubTree)).ToList()))
         yield return l;
       // Only the count of L entries matters here, because every entry becomes an identical
       // parameterless LFP request.
@@ -169,8 +169,8 @@ namespace PELDARIX.Edge.Connector.Common.ApiModel
 
     public static OnTriggerDetails_ApiModel_V2 FromModel(IOnTriggerDetails value)
     {
-      var g = value.CollectDetails.OfType<CollectSnmpRequest>().Where(p => p.Kind == CollectKind_Values.RetrieveTraps).Select(p => Oid_ApiModel.ToCompactStr(p.Oid)).ToList();
-      var w = value.CollectDetails.OfType<CollectSnmpRequest>().Where(p => p.Kind == CollectKind_Values.WalkTraps).Select(p => Oid_ApiModel.ToCompactStr(p.Oid)).ToList();
+      var g = value.CollectDetails.OfType<CollectSnmpRequest>().Where(p => p.Kind == CollectKind_Values.Get).Select(p => Oid_ApiModel.ToCompactStr(p.Oid)).ToList();
+      var w = value.CollectDetails.OfType<CollectSnmpRequest>().Where(p => p.Kind == CollectKind_Values.SubTree).Select(p => Oid_ApiModel.ToCompactStr(p.Oid)).ToList();
       // LFP requests carry nothing to store, so each one is written as an empty string that only
       // keeps the count.
       var l = value.CollectDetails.OfType<CollectLfpRequest>().Select(p => string.Empty).ToList();

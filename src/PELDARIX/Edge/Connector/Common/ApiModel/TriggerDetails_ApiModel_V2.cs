@@ -27,24 +27,24 @@ namespace PELDARIX.Edge.Connector.Common.ApiModel
 
             // A null list gives a null argument to Create, so an absent G, W or L is treated as no
             // requests.
-            var ofIds_True = HashSetCollection<ICollectDetails>.Create(G?
+            var gets = HashSetCollection<ICollectDetails>.Create(G?
                 .Select(p => (ICollectDetails)new CollectSnmpRequest(Oid_ApiModel.FromCompactStr(p), 
-                    CollectKind_Values.True)).ToList());
-            foreach (var item in ofIds_True)
+                    CollectKind_Values.Get)).ToList());
+            foreach (var item in gets)
                 yield return item;
 
-            var ofIds_False = HashSetCollection<ICollectDetails>.Create(W?
+            var walks = HashSetCollection<ICollectDetails>.Create(W?
                 .Select(p => (ICollectDetails)new CollectSnmpRequest(Oid_ApiModel.FromCompactStr(p),
-                    CollectKind_Values.False)).ToList());
-            foreach (var item in ofIds_False)
+                    CollectKind_Values.SubTree)).ToList());
+            foreach (var item in walks)
                 yield return item;
 
             // Entry text is ignored; each L entry becomes a parameterless LFP request, so
             // duplicates may collapse in the set.
-            var ofIds_LFP = HashSetCollection<ICollectDetails>.Create(L?
+            var lfps = HashSetCollection<ICollectDetails>.Create(L?
                 .Select(p =>
                     (ICollectDetails)new CollectLfpRequest()).ToList());
-            foreach (var item in ofIds_LFP)
+            foreach (var item in lfps)
                 yield return item;
 
         }
@@ -58,17 +58,17 @@ namespace PELDARIX.Edge.Connector.Common.ApiModel
         /// </summary>
         public static TriggerDetails_ApiModel_V2 FromModel(ITriggerDetails value)
         {
-            var dfG = value.CollectDetails.OfType<CollectSnmpRequest>().Where(p=>p.Kind == CollectKind_Values.True)
+            var g = value.CollectDetails.OfType<CollectSnmpRequest>().Where(p=>p.Kind == CollectKind_Values.Get)
                 .Select(p => Oid_ApiModel.ToCompactStr(p.Oid)).ToList();
 
-            var dfW = value.CollectDetails.OfType<CollectSnmpRequest>().Where(p => p.Kind == CollectKind_Values.False)
+            var w = value.CollectDetails.OfType<CollectSnmpRequest>().Where(p => p.Kind == CollectKind_Values.SubTree)
                 .Select(p => Oid_ApiModel.ToCompactStr(p.Oid)).ToList();
 
             // Only the count of LFP requests survives; each is written as an empty string.
-            var dfL = value.CollectDetails.OfType<CollectLfpRequest>()
+            var l = value.CollectDetails.OfType<CollectLfpRequest>()
                 .Select(p => string.Empty).ToList();
             
-            return new TriggerDetails_ApiModel_V2 { G = dfG.Any() ? dfG : null, W = dfW.Any() ? dfW : null, L = dfL.Any() ? dfL : null };
+            return new TriggerDetails_ApiModel_V2 { G = g.Any() ? g : null, W = w.Any() ? w : null, L = l.Any() ? l : null };
 
         }
 
