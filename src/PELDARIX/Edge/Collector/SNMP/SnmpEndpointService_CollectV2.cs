@@ -53,7 +53,7 @@ public class SnmpEndpointService_CollectV2 : ISnmpEndpointService_Collect
 		var walks = await
 			_SnmpEndpointService_CollectWalk.CollectWalks(
 				new CollectWalkParam( endPoint, snmpContext, sendToOptionsWalk, (p) => delayTime, retryTotal ),
-				from p in detailsList where p.Kind == CollectKind_Values.Walk select p.Oid, ct ).ConfigureAwait(false);
+				from p in detailsList where p.Kind == CollectKind_Values.SubTree select p.Oid, ct ).ConfigureAwait(false);
 
 		// Values are merged only when both parts succeeded. Single-read tags come first, then the
 		// walk tags in dictionary order.
