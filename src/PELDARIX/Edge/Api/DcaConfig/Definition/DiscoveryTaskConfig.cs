@@ -24,7 +24,7 @@ namespace PELDARIX.Edge.Api.DcaConfig.Definition
 		/// <summary>
 		/// If we were resolve an IP address from hostname, should we prefer IP4 or 6 ?
 		/// </summary>
-		public HostnameResolutionPreference_Values HostnameResolutionPreference { get; set; } = HostnameResolutionPreference_Values.AnyPreferIP4;
+		public HostnameResolutionPreference_Values HostnameResolutionPreference { get; set; } = HostnameResolutionPreference_Values.IPv4Preferred;
 
 		/// <summary>
 		/// Maximum number of endpoints that we will request per 'DiscoveredEndPointQuery'
