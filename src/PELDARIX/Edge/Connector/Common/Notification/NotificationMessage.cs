@@ -21,8 +21,8 @@ namespace PELDARIX.Edge.Connector.Common.Notification
             // not listed here makes the constructor throw, so a new notification kind needs a
             // branch here and in Equals.
             NotificationType
-                = endPointNotification is EndPointOfflineNotification ? NotificationType.EndpointOffline
-                  : endPointNotification is EndPointOnlineNotification ? NotificationType.EndpointOnline
+                = endPointNotification is EndPointOfflineNotification ? NotificationType.EndPointOffline
+                  : endPointNotification is EndPointOnlineNotification ? NotificationType.EndPointOnline
                   : endPointNotification is CollectGroupChangedNotification_OLD ? NotificationType.CollectGroupChanged
                   : endPointNotification is CollectGroupNotChangedNotification_OLD ? NotificationType.CollectGroupNotChanged
                   : endPointNotification is EndPointNotificationEmtpy ? NotificationType.Empty
