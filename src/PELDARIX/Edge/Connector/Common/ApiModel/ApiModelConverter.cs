@@ -173,10 +173,10 @@ public class ApiModelConverter : IApiModelConverter
     {
         return endPointNotification switch
         {
-            EndPointOfflineNotification eoNotification => NotificationType.Offline,
-            EndPointOnlineNotification eonNotification => NotificationType.Online,
-            CollectGroupChangedNotification_OLD cgcNotification => NotificationType.Changed,
-            CollectGroupNotChangedNotification_OLD cgncNotification => NotificationType.NotChanged,
+            EndPointOfflineNotification eoNotification => NotificationType.EndPointOffline,
+            EndPointOnlineNotification eonNotification => NotificationType.EndPointOnline,
+            CollectGroupChangedNotification_OLD cgcNotification => NotificationType.CollectGroupChanged,
+            CollectGroupNotChangedNotification_OLD cgncNotification => NotificationType.CollectGroupNotChanged,
             _ => throw new Exception("Unknown endpointNotification")
         };
     }
