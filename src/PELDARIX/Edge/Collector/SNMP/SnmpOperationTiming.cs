@@ -19,7 +19,7 @@ namespace PELDARIX.Edge.Collector.SNMP
             if (ok)
             {
                 // Any version other than V1 is counted in the V3 bucket.
-                if (protocolVersionId == ProtocolVersion_Values.ProtocolVersion_V1)
+                if (protocolVersionId == ProtocolVersion_Values.V1)
                 {
                     _Ok___V1.Add(measurement);
                 }
@@ -30,7 +30,7 @@ namespace PELDARIX.Edge.Collector.SNMP
             }
             else
             {
-                if (protocolVersionId == ProtocolVersion_Values.ProtocolVersion_V1)
+                if (protocolVersionId == ProtocolVersion_Values.V1)
                 {
                     _Fail_V1.Add(measurement);
                 }
