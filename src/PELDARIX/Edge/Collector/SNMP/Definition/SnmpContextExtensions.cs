@@ -12,8 +12,8 @@ public static class SnmpContextExtensions
     /// </summary>
     public static ProtocolVersion_Values GetVersionID(this SnmpContext snmpContext) => snmpContext switch
     {
-        SnmpContextV1 => ProtocolVersion_Values.One,
-        SnmpContextV3 => ProtocolVersion_Values.Three,
+        SnmpContextV1 => ProtocolVersion_Values.V1,
+        SnmpContextV3 => ProtocolVersion_Values.V3,
         _ => throw new Exception("Unknown context"),
     };
 }
