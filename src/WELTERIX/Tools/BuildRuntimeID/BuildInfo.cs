@@ -17,8 +17,7 @@ namespace WELTERIX.Tools.BuildRuntimeID
         {
             // For example, this yields "Assembly build Runtime Identity: win-x86". Every class
             // below builds the same prefix plus its own identifier.
-            string result = "Assembly build Runtime Identity: " + this.BuildRuntimeID;
-            return result;
+            return "Assembly build Runtime Identity: " + this.BuildRuntimeID;
         }
     }
 
@@ -28,8 +27,7 @@ namespace WELTERIX.Tools.BuildRuntimeID
         public string BuildRuntimeID => "win-x64";
         public string ToDisplayString()
         {
-            string result = "Assembly build Runtime Identity: " + this.BuildRuntimeID;
-            return result;
+            return "Assembly build Runtime Identity: " + this.BuildRuntimeID;
         }
     }
 
@@ -39,8 +37,7 @@ namespace WELTERIX.Tools.BuildRuntimeID
         public string BuildRuntimeID => "linux-arm";
         public string ToDisplayString()
         {
-            string result = "Assembly build Runtime Identity: " + this.BuildRuntimeID;
-            return result;
+            return "Assembly build Runtime Identity: " + this.BuildRuntimeID;
         }
     }
 
@@ -50,8 +47,7 @@ namespace WELTERIX.Tools.BuildRuntimeID
         public string BuildRuntimeID => "linux-arm64";
         public string ToDisplayString()
         {
-            string result = "Assembly build Runtime Identity: " + this.BuildRuntimeID;
-            return result;
+            return "Assembly build Runtime Identity: " + this.BuildRuntimeID;
         }
     }
 
@@ -61,8 +57,7 @@ namespace WELTERIX.Tools.BuildRuntimeID
         public string BuildRuntimeID => "linux-x86";
         public string ToDisplayString()
         {
-            string result = "Assembly build Runtime Identity: " + this.BuildRuntimeID;
-            return result;
+            return "Assembly build Runtime Identity: " + this.BuildRuntimeID;
         }
     }
 
@@ -72,8 +67,7 @@ namespace WELTERIX.Tools.BuildRuntimeID
         public string BuildRuntimeID => "linux-x64";
         public string ToDisplayString()
         {
-            string result = "Assembly build Runtime Identity: " + this.BuildRuntimeID;
-            return result;
+            return "Assembly build Runtime Identity: " + this.BuildRuntimeID;
         }
     }
 
@@ -90,8 +84,7 @@ namespace WELTERIX.Tools.BuildRuntimeID
         public string BuildRuntimeID => "portable";
         public string ToDisplayString()
         {
-            string result = "Assembly build Runtime Identity: " + this.BuildRuntimeID;
-            return result;
+            return "Assembly build Runtime Identity: " + this.BuildRuntimeID;
         }
     }
 

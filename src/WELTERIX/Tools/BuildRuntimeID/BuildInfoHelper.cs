@@ -10,26 +10,26 @@ namespace WELTERIX.Tools.BuildRuntimeID
         {
 
             // A new instance is created on each call; none is cached or shared.
-            WELTERIX.Tools.BuildRuntimeID.IBuildInfo obj;
+            WELTERIX.Tools.BuildRuntimeID.IBuildInfo buildInfo;
 
             if (value == PELDARIX.Common.Enums.BuildRID_Values.win_x86)
-                obj = new BuildInfo_win_x86();
+                buildInfo = new BuildInfo_win_x86();
             else if (value == PELDARIX.Common.Enums.BuildRID_Values.win_x64)
-                obj = new BuildInfo_win_x64();
+                buildInfo = new BuildInfo_win_x64();
             else if (value == PELDARIX.Common.Enums.BuildRID_Values.linux_arm)
-                obj = new BuildInfo_linux_arm();
+                buildInfo = new BuildInfo_linux_arm();
             else if (value == PELDARIX.Common.Enums.BuildRID_Values.linux_arm64)
-                obj = new BuildInfo_linux_arm64();
+                buildInfo = new BuildInfo_linux_arm64();
             else if (value == PELDARIX.Common.Enums.BuildRID_Values.linux_x86)
-                obj = new BuildInfo_linux_x86();
+                buildInfo = new BuildInfo_linux_x86();
             else if (value == PELDARIX.Common.Enums.BuildRID_Values.linux_x64)
-                obj = new BuildInfo_linux_x64();
+                buildInfo = new BuildInfo_linux_x64();
             else if (value == PELDARIX.Common.Enums.BuildRID_Values.portable)
-                obj = new BuildInfo_portable();
+                buildInfo = new BuildInfo_portable();
             else
-                obj = new BuildInfo_portable();
+                buildInfo = new BuildInfo_portable();
 
-            return obj;
+            return buildInfo;
         }
 
 
