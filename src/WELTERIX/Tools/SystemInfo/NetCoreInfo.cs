@@ -21,9 +21,9 @@ namespace WELTERIX.Tools.SystemInfo
             get
             {
                 // Reads the attribute from the assembly that defines System.Object.
-                AssemblyInformationalVersionAttribute[] CLRAttributes = (AssemblyInformationalVersionAttribute[])(typeof(object).Assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false));
+                AssemblyInformationalVersionAttribute[] clrAttributes = (AssemblyInformationalVersionAttribute[])(typeof(object).Assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false));
 
-                return CLRAttributes[0].InformationalVersion.Split('+')[0];
+                return clrAttributes[0].InformationalVersion.Split('+')[0];
             }
         }
 
@@ -31,10 +31,10 @@ namespace WELTERIX.Tools.SystemInfo
         {
             get
             {
-                AssemblyInformationalVersionAttribute[] CLRAttributes = (AssemblyInformationalVersionAttribute[])(typeof(object).Assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false));
+                AssemblyInformationalVersionAttribute[] clrAttributes = (AssemblyInformationalVersionAttribute[])(typeof(object).Assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false));
 
                 // A version text without a '+' has no hash part, and gives an empty string.
-                return CLRAttributes[0].InformationalVersion.Split('+').ElementAtOrDefault(1) ?? string.Empty;
+                return clrAttributes[0].InformationalVersion.Split('+').ElementAtOrDefault(1) ?? string.Empty;
             }
         }
 
@@ -44,9 +44,9 @@ namespace WELTERIX.Tools.SystemInfo
             {
                 // Reads the attribute from the assembly that defines System.Uri, so it reports
                 // that assembly rather than the one for System.Object.
-                AssemblyInformationalVersionAttribute[] CLRAttributes = (AssemblyInformationalVersionAttribute[])(typeof(Uri).Assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false));
+                AssemblyInformationalVersionAttribute[] clrAttributes = (AssemblyInformationalVersionAttribute[])(typeof(Uri).Assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false));
 
-                return CLRAttributes[0].InformationalVersion.Split('+')[0];
+                return clrAttributes[0].InformationalVersion.Split('+')[0];
             }
         }
 
@@ -54,9 +54,9 @@ namespace WELTERIX.Tools.SystemInfo
         {
             get
             {
-                AssemblyInformationalVersionAttribute[] CLRAttributes = (AssemblyInformationalVersionAttribute[])(typeof(Uri).Assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false));
+                AssemblyInformationalVersionAttribute[] clrAttributes = (AssemblyInformationalVersionAttribute[])(typeof(Uri).Assembly.GetCustomAttributes(typeof(AssemblyInformationalVersionAttribute), false));
 
-                return CLRAttributes[0].InformationalVersion.Split('+').ElementAtOrDefault(1) ?? string.Empty;
+                return clrAttributes[0].InformationalVersion.Split('+').ElementAtOrDefault(1) ?? string.Empty;
             }
         }
 
