@@ -157,7 +157,7 @@ namespace PELDARIX.Edge.ServiceManager
 
         public async Task<ServiceStartupStatus_Values> IsDisabled(string serviceName, CancellationToken ct)
         {
-            ServiceStartupStatus_Values oRetVal = ServiceStartupStatus_Values._NotDefined;
+            ServiceStartupStatus_Values startupStatus = ServiceStartupStatus_Values._NotDefined;
             try
             { 
                 _Logger.LogInformation("IsDisabled '" + serviceName + "'");
@@ -167,13 +167,13 @@ namespace PELDARIX.Edge.ServiceManager
 
                 // The answer must begin with "enabled" ("disabled" also contains the word). Any
                 // other output, including empty output, counts as disabled.
-                if (res.StandardOutput.TrimStart().StartsWith("enabled")) { oRetVal = ServiceStartupStatus_Values.Enabled; }else { oRetVal = ServiceStartupStatus_Values.Disabled; }
+                if (res.StandardOutput.TrimStart().StartsWith("enabled")) { startupStatus = ServiceStartupStatus_Values.Enabled; }else { startupStatus = ServiceStartupStatus_Values.Disabled; }
 
-            }catch (Exception ex){ _Logger.LogError(ex, "Error getting " + serviceName + " service startup state"); oRetVal = ServiceStartupStatus_Values.Error; }
+            }catch (Exception ex){ _Logger.LogError(ex, "Error getting " + serviceName + " service startup state"); startupStatus = ServiceStartupStatus_Values.Error; }
 
-            _Logger.LogInformation($"IsDisabled => {oRetVal}");
+            _Logger.LogInformation($"IsDisabled => {startupStatus}");
 
-            return oRetVal;
+            return startupStatus;
         }
 
     }
