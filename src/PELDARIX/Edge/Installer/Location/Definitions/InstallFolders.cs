@@ -109,17 +109,17 @@ namespace PELDARIX.Edge.Installer.Location.Definitions
         {
             // Only Windows gets the ".exe" suffix. On other platforms the executable name is used
             // exactly as the vendor gives it.
-            var platform = RuntimeInformation.IsOSPlatform(OSPlatform.Windows) ? ".exe" : string.Empty;
+            var extension = RuntimeInformation.IsOSPlatform(OSPlatform.Windows) ? ".exe" : string.Empty;
 
             // Joins the product's install folder with its executable name, e.g.
             // "<BasePath>/<company>/<updater>/<UpdaterServiceExe>.exe" on Windows. An unknown
             // product returns an empty string and is never combined into a path.
             var path = product switch
             {
-                ProductType_Values.Updater => Path.Combine(GetInstallPathFor(product), _InstallLocations.UpdaterServiceExe + platform),
-                ProductType_Values.Edge => Path.Combine(GetInstallPathFor(product), _InstallLocations.EdgeServiceExe + platform),
-                ProductType_Values.EdgeUi => Path.Combine(GetInstallPathFor(product), _InstallLocations.EdgeUiServiceExe + platform),
-                ProductType_Values.EdgeWriter => Path.Combine(GetInstallPathFor(product), _InstallLocations.EdgeWriterServiceExe + platform),
+                ProductType_Values.Updater => Path.Combine(GetInstallPathFor(product), _InstallLocations.UpdaterServiceExe + extension),
+                ProductType_Values.Edge => Path.Combine(GetInstallPathFor(product), _InstallLocations.EdgeServiceExe + extension),
+                ProductType_Values.EdgeUi => Path.Combine(GetInstallPathFor(product), _InstallLocations.EdgeUiServiceExe + extension),
+                ProductType_Values.EdgeWriter => Path.Combine(GetInstallPathFor(product), _InstallLocations.EdgeWriterServiceExe + extension),
                 _ => string.Empty
             };
 
