@@ -31,7 +31,7 @@ namespace PELDARIX.Edge.Collector.Definition
 
         public override bool Equals(object? obj)
         {
-            return obj is CollectGroup_Values && Equals((CollectGroup_Values)obj);
+            return obj is CollectGroup_Values other && Equals(other);
         }
 
         public bool Equals(CollectGroup_Values other)
