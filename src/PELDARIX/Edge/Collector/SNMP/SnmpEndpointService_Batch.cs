@@ -44,9 +44,9 @@ private Task Message(EndPoint endPoint, FormattableString message, CancellationT
 
 var notification = new DeviceMessageEventNotification
  (
- timestamp: _TimeProvider.Now,
- deviceAddress: endPoint,
- message: message.ToString()
+ DateTime: _TimeProvider.Now,
+ EndPoint: endPoint,
+ Message: message.ToString()
  );
 
 return _EventNotificationQueueWriter.Enqueue(notification, ct);
