@@ -14,13 +14,7 @@ namespace PELDARIX.Edge.Connector.Basic.ApiModel
 
         public DcaIdentifiers ToModel()
         {
-            var DcaInstanceID = this.DcaInstanceID.ToModel();
-            var AccountID = this.AccountID.ToModel();
-            var DatabaseID = this.DatabaseID.ToModel();
-
-            // The constructor takes ref parameters, which need assignable locals rather than
-            // property reads.
-            return new DcaIdentifiers(ref DcaInstanceID, ref AccountID, ref DatabaseID);
+            return new DcaIdentifiers(DcaInstanceID.ToModel(), AccountID.ToModel(), DatabaseID.ToModel());
         }
 
         /// <summary>
