@@ -116,9 +116,9 @@ namespace PELDARIX.Edge.StayAlive.Api.Definition.Models
 
         public EventContent()
         { }
-        public EventContent(Event_Values task_Value, string content)
+        public EventContent(Event_Values eventValue, string content)
         {
-            Event_Value = task_Value;
+            Event_Value = eventValue;
             Content = content;
         }
 
